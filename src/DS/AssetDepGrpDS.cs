@@ -1,0 +1,23 @@
+using System.Data;
+using System.Data.SqlClient;
+
+using System.Data.SqlTypes;
+using Common;
+
+namespace Asset.DS {
+	/// <summary>
+	/// Represents a strongly typed in-memory cache of data.
+	/// </summary>
+    public class AssetDepGrpDS : DataSet {
+		#region Constructor
+
+        public AssetDepGrpDS() {
+            // base tables
+            Common.Schema myCommon = new Common.Schema();
+            this.Tables.Add(myCommon.logmast());
+            Asset.DS.Schema myAssetTable = new Asset.DS.Schema();
+            this.Tables.Add(myAssetTable.assetDepG());
+        }
+		#endregion
+    }
+}

@@ -1,0 +1,446 @@
+using System;
+using System.Data;
+
+using Asset.DAL;
+using BusinessRules;
+using SmUtils;
+
+namespace Asset
+{
+	/// <summary>
+	/// Summary description for VoAssetDet.
+	/// </summary>
+	public class VoAssetDet
+    {
+       #region global
+        public string voMastID;
+        public VoAssetDetChildRows voAssetDetChildRows = new VoAssetDetChildRows();
+        public string dt;
+
+        public void prepareAssetDet(DataSet myParaDS, VoAssetDet voAssetDet, bool DepreciationChargeToAsset)
+        { prepareAssetDet(myParaDS, voAssetDet, DepreciationChargeToAsset, true, true); }
+
+        public void prepareAssetDet(DataSet myParaDS, VoAssetDet voAssetDet, bool DepreciationChargeToAsset, bool excludeZeroAmount, bool isUpdateVoucher)
+        {
+              if (voAssetDet != null)
+                 {
+                    DataRow myNewDetRow;
+                    foreach (VoAssetDetChilds voAssetDetChilds in voAssetDet.voAssetDetChildRows)
+                    {
+                        if (voAssetDetChilds.VoAssetDetID == null)
+                        { voAssetDetChilds.VoAssetDetID = string.Empty; }
+
+                        myNewDetRow = myParaDS.Tables["VoAssetDet"].Rows.Find(voAssetDetChilds.VoAssetDetID);
+                        if (myNewDetRow == null)
+                        {
+                            myNewDetRow = myParaDS.Tables["VoAssetDet"].NewRow();
+                            myNewDetRow["VoAssetDetId"] = BusinessHelper.NewPrimaryID("VoAssetDet");
+                            myParaDS.Tables["VoAssetDet"].Rows.Add(myNewDetRow);
+                        }
+
+                        if (string.IsNullOrEmpty(voAssetDetChilds.voMastID))
+                        { myNewDetRow["VoMastId"] = DBNull.Value; }
+                        else
+                        {
+                            myNewDetRow["VoMastId"] = voAssetDetChilds.voMastID;
+                            voMastID = voAssetDetChilds.voMastID;
+                        }
+
+                        if (string.IsNullOrEmpty(voAssetDetChilds.acmastId))
+                        { myNewDetRow["AcmastId"] = DBNull.Value; }
+                        else
+                        { myNewDetRow["AcmastId"] = voAssetDetChilds.acmastId; }
+                        if (string.IsNullOrEmpty(voAssetDetChilds.acHeadId))
+                        { myNewDetRow["AcHeadId"] = DBNull.Value; }
+                        else
+                        { myNewDetRow["AcHeadId"] = voAssetDetChilds.acHeadId; }
+                        if (string.IsNullOrEmpty(voAssetDetChilds.acSubId))
+                        { myNewDetRow["AcSubId"] = DBNull.Value; }
+                        else
+                        { myNewDetRow["AcSubId"] = voAssetDetChilds.acSubId; }
+                        if (string.IsNullOrEmpty(voAssetDetChilds.strAssetItemID))
+                        { myNewDetRow["AssetItemId"] = DBNull.Value; }
+                        else
+                        { myNewDetRow["AssetItemId"] = voAssetDetChilds.strAssetItemID; }
+                        if (string.IsNullOrEmpty(voAssetDetChilds.strAssetAtID))
+                        { myNewDetRow["AssetAtID"] = DBNull.Value; }
+                        else
+                        { myNewDetRow["AssetAtID"] = voAssetDetChilds.strAssetAtID; }
+                        if (string.IsNullOrEmpty(voAssetDetChilds.strDepUpToDT))
+                        { myNewDetRow["depUPTODT"] = DBNull.Value; }
+                        else
+                        { myNewDetRow["depUPTODT"] = voAssetDetChilds.strDepUpToDT; }
+
+                        myNewDetRow["Amount"] = voAssetDetChilds.amount;
+                        myNewDetRow["DepAmount"] = voAssetDetChilds.DepAmount;
+                        myNewDetRow["FundAmount"] = voAssetDetChilds.FundAmount;
+                        if (DepreciationChargeToAsset)
+                        {
+                            if (voAssetDetChilds.drcrType == 1)
+                            {
+                                myNewDetRow["Dr"] = voAssetDetChilds.amount > 0 ? voAssetDetChilds.amount : 0;
+                                myNewDetRow["Cr"] = voAssetDetChilds.amount < 0 ? Math.Abs(voAssetDetChilds.amount) : 0;
+                            }
+                            else
+                            {
+                                myNewDetRow["Dr"] = voAssetDetChilds.amount < 0 ? Math.Abs(voAssetDetChilds.amount) : 0;
+                                myNewDetRow["Cr"] = voAssetDetChilds.amount > 0 ? voAssetDetChilds.amount : 0;
+                            }
+                        }
+                        else
+                        {
+                            myNewDetRow["Dr"] = 0;
+                            myNewDetRow["Cr"] = 0;
+                        }
+                        if (voAssetDetChilds.drcrType == 1)
+                        {
+                            myNewDetRow["DepDr"] = voAssetDetChilds.DepAmount < 0 ? Math.Abs(voAssetDetChilds.DepAmount) : 0;
+                            myNewDetRow["DepCr"] = voAssetDetChilds.DepAmount > 0 ? voAssetDetChilds.DepAmount : 0;
+                        }
+                        else
+                        {
+                            myNewDetRow["DepDr"] = voAssetDetChilds.DepAmount > 0 ? voAssetDetChilds.DepAmount : 0;
+                            myNewDetRow["DepCr"] = voAssetDetChilds.DepAmount < 0 ? Math.Abs(voAssetDetChilds.DepAmount) : 0;
+                        }
+                        if (myParaDS.Tables["VoAssetExtra"].Rows.Count == 0)
+                        {
+                            if (voAssetDetChilds.drcrType == 1)
+                            {
+                                myNewDetRow["FundDr"] = voAssetDetChilds.FundAmount > 0 ? Math.Abs(voAssetDetChilds.FundAmount) : 0;
+                                myNewDetRow["FundCr"] = voAssetDetChilds.FundAmount < 0 ? voAssetDetChilds.FundAmount : 0;
+                            }
+                            else
+                            {
+                                myNewDetRow["FundDr"] = voAssetDetChilds.FundAmount < 0 ? voAssetDetChilds.FundAmount : 0;
+                                myNewDetRow["FundCr"] = voAssetDetChilds.FundAmount > 0 ? Math.Abs(voAssetDetChilds.FundAmount) : 0;
+                            }
+                        }
+                        else
+                        {
+                            if (voAssetDetChilds.drcrType == 1)
+                            {
+                                myNewDetRow["FundDr"] = voAssetDetChilds.FundAmount < 0 ? Math.Abs(voAssetDetChilds.FundAmount) : 0;
+                                myNewDetRow["FundCr"] = voAssetDetChilds.FundAmount > 0 ? voAssetDetChilds.FundAmount : 0;
+                            }
+                            else
+                            {
+                                myNewDetRow["FundDr"] = voAssetDetChilds.FundAmount > 0 ? voAssetDetChilds.FundAmount : 0;
+                                myNewDetRow["FundCr"] = voAssetDetChilds.FundAmount < 0 ? Math.Abs(voAssetDetChilds.FundAmount) : 0;
+                            }
+                        }
+                    }
+                }
+            if (isUpdateVoucher)
+            {
+                DataRow myActiveVomastRow = myParaDS.Tables["Vomast"].Rows.Find(voAssetDet.voMastID);
+                prepareVoAssetDetVoucher(myParaDS, myActiveVomastRow, false);
+            }
+        }
+
+        private void prepareVoAssetDetVoucher(DataSet myParaDS, DataRow myActiveVomastRow, bool excludeZeroAmount)
+        {
+            object intVomastID = myActiveVomastRow["VoMastId"];
+            object intVoTypeID = myActiveVomastRow["VoTrTypeId"];
+
+            removeVoucherRows(myParaDS.Tables["Voucher"], intVomastID.ToString());
+
+            string volterOY = "VoMastId ='" + intVomastID + "' AND AssetItemID IS NOT NULL";
+            if (excludeZeroAmount)
+                volterOY += " AND (Cr <> 0 Or Dr <> 0)";
+
+            DataView dataview = myParaDS.Tables["VoAssetDet"].DefaultView;
+            DataTable dtOemsProjectTaskDs;
+            dtOemsProjectTaskDs = dataview.ToTable(true, "ACSubID");
+
+            foreach (DataRow dtremRow in dtOemsProjectTaskDs.Rows)
+            {
+                string strFilter = "";
+
+                strFilter = volterOY + " and  AcSubId = '" + (dtremRow["AcSubID"]).ToString() + "'";
+
+                DataRow[] foundDetRows = myParaDS.Tables["VoAssetDet"].Select(strFilter);
+                if (foundDetRows.Length > 0)
+                {
+                    int i = 0;
+                    decimal detAmountSum = 0, detDrSum, detCrSum, detDepDrSum = 0, detDepCrSum = 0, detFundDrSum = 0, detFundCrSum = 0;
+                    int drcrtype = int.Parse(myActiveVomastRow["DrCrType"].ToString());
+                    detDrSum = 0;
+                    detCrSum = 0;
+                    detDepDrSum = 0;
+                    detDepCrSum = 0;
+                    detFundDrSum = 0;
+                    detFundCrSum = 0;
+
+                    while (i < foundDetRows.Length)
+                    {
+                        DataRow detRow = foundDetRows[i];
+                        detDrSum = 0;
+                        detCrSum = 0;
+                        detDepDrSum = 0;
+                        detDepCrSum = 0;
+                        detFundDrSum = 0;
+                        detFundCrSum = 0;
+                        for (; i < foundDetRows.Length; i++)
+                        {
+                            detDrSum = detDrSum + (foundDetRows[i]["Dr"] == DBNull.Value ? 0 : decimal.Parse(foundDetRows[i]["Dr"].ToString()));
+                            detCrSum = detCrSum + (foundDetRows[i]["Cr"] == DBNull.Value ? 0 : decimal.Parse(foundDetRows[i]["Cr"].ToString()));
+                            detFundDrSum = detFundDrSum + (foundDetRows[i]["FundDr"] == DBNull.Value ? 0 : decimal.Parse(foundDetRows[i]["FundDr"].ToString()));
+                            detFundCrSum = detFundCrSum + (foundDetRows[i]["FundCr"] == DBNull.Value ? 0 : decimal.Parse(foundDetRows[i]["FundCr"].ToString()));
+                            detDepDrSum = detDepDrSum + (foundDetRows[i]["DepDr"] == DBNull.Value ? 0 : decimal.Parse(foundDetRows[i]["DepDr"].ToString()));
+                            detDepCrSum = detDepCrSum + (foundDetRows[i]["DepCr"] == DBNull.Value ? 0 : decimal.Parse(foundDetRows[i]["DepCr"].ToString()));
+                            detAmountSum = detAmountSum + (foundDetRows[i]["DiffAmount"] == DBNull.Value ? 0 : decimal.Parse(foundDetRows[i]["DiffAmount"].ToString()));
+                        }
+                    }
+
+                    DataRow drOYVoMasDr = myParaDS.Tables["Vomast"].Rows[0];
+
+                    DataRow []drOYVoMasDr2 = myParaDS.Tables["Vomast"].Select("VoMastId ='" + intVomastID + "'");
+                    
+                    if(drOYVoMasDr2.Length>0)
+                    {
+                        drOYVoMasDr = drOYVoMasDr2[0];
+                    }
+                  
+
+                    object intAcMastIdOY = drOYVoMasDr["AcMastID"];
+                    object intAcHeadIdOY = drOYVoMasDr["AcHeadID"];
+                    object intAcSubIdOY = dtremRow["AcSubID"];
+
+
+                    if (detDrSum != 0 || detCrSum != 0)
+                    {
+                        DataRow currRemRow = myParaDS.Tables["Voucher"].NewRow();
+                        currRemRow["VoucherId"] = BusinessHelper.NewPrimaryID("Voucher");
+                        myParaDS.Tables["Voucher"].Rows.Add(currRemRow);
+
+                        currRemRow["VoMastId"] = intVomastID;
+                        currRemRow["VoTrTypeId"] = intVoTypeID;
+                        currRemRow["AcMastId"] = intAcMastIdOY;
+                        currRemRow["AcHeadId"] = intAcHeadIdOY;
+                        currRemRow["AcSubId"] = intAcSubIdOY;
+                        decimal sumAmount = detCrSum + detDrSum;
+                        if (drcrtype == 1)
+                        {
+                            if(detCrSum>detDrSum)
+                            {
+                                sumAmount*=-1;
+                            }
+                            currRemRow["Dr"] = sumAmount > 0 ? Math.Abs(sumAmount) : 0;
+                            currRemRow["Cr"] = sumAmount < 0 ? Math.Abs(sumAmount) : 0;
+                        }
+                        else
+                        {
+                            if(detDrSum>detCrSum)
+                            {
+                                sumAmount*=-1;
+                            }
+                            currRemRow["Dr"] = sumAmount < 0 ? Math.Abs(sumAmount) : 0;
+                            currRemRow["Cr"] = sumAmount > 0 ? Math.Abs(sumAmount) : 0;
+                        }
+                        if (decimal.Parse(currRemRow["Dr"].ToString()) != 0)
+                        {
+                            currRemRow["PrefixId"] = "#BY";
+                        }
+                        else if (decimal.Parse(currRemRow["Cr"].ToString()) != 0)
+                        {
+                            currRemRow["PrefixId"] = "#TO";
+                        }
+                        else
+                        {
+                            currRemRow["PrefixId"] = DBNull.Value;
+                        }
+                    }
+                    BusinessRules.Element elem = new BusinessRules.Element();
+
+                    if (detFundDrSum != 0 || detFundCrSum != 0)
+                    {
+                        DataRow currRemRow = myParaDS.Tables["Voucher"].NewRow();
+                        currRemRow["VoucherId"] = BusinessHelper.NewPrimaryID("Voucher");
+                        myParaDS.Tables["Voucher"].Rows.Add(currRemRow);
+                        intAcMastIdOY = elem.getElementAccount(drOYVoMasDr["AcHeadId"].ToString(), "#DEP-FUND");
+                        currRemRow["VoMastId"] = intVomastID;
+                        currRemRow["VoTrTypeId"] = intVoTypeID;
+                        currRemRow["AcMastId"] = intAcMastIdOY;
+                        currRemRow["AcHeadId"] = intAcHeadIdOY;
+                        currRemRow["AcSubId"] = intAcSubIdOY;
+                        decimal DepFund = detFundCrSum + detFundDrSum;
+                        if (drcrtype == 1)
+                        {
+                            if (detFundCrSum > detFundDrSum)
+                            {
+                                DepFund *= -1;
+                            }
+                            currRemRow["Dr"] = DepFund > 0 ? Math.Abs(DepFund) : 0;
+                            currRemRow["Cr"] = DepFund < 0 ? Math.Abs(DepFund) : 0;
+                        }
+                        else
+                        {
+                            if (detFundDrSum > detFundCrSum)
+                            {
+                                DepFund *= -1;
+                            }
+                            currRemRow["Dr"] = DepFund < 0 ? Math.Abs(DepFund) : 0;
+                            currRemRow["Cr"] = DepFund > 0 ? Math.Abs(DepFund) : 0;
+                        }
+                        if (decimal.Parse(currRemRow["Dr"].ToString()) != 0)
+                        {
+                            currRemRow["PrefixId"] = "#BY";
+                        }
+                        else if (decimal.Parse(currRemRow["Cr"].ToString()) != 0)
+                        {
+                            currRemRow["PrefixId"] = "#TO";
+                        }
+                        else
+                        {
+                            currRemRow["PrefixId"] = DBNull.Value;
+                        }
+                    }
+
+                     if (detDepDrSum != 0 || detDepCrSum != 0)
+                    {
+                        DataRow currRemRow = myParaDS.Tables["Voucher"].NewRow();
+                        currRemRow["VoucherId"] = BusinessHelper.NewPrimaryID("Voucher");
+                        myParaDS.Tables["Voucher"].Rows.Add(currRemRow);
+                        intAcMastIdOY = elem.getElementAccount(drOYVoMasDr["AcHeadId"].ToString(), "#DEPRECIATION");
+                        currRemRow["VoMastId"] = intVomastID;
+                        currRemRow["VoTrTypeId"] = intVoTypeID;
+                        currRemRow["AcMastId"] = intAcMastIdOY;
+                        currRemRow["AcHeadId"] = intAcHeadIdOY;
+                        currRemRow["AcSubId"] = intAcSubIdOY;
+                        decimal sumDep = detDepCrSum + detDepDrSum;
+                        if (drcrtype == 1)
+                        {
+                            if(detDepCrSum>detDepDrSum)
+                            {
+                                sumDep*=-1;
+                            }
+                           
+                            currRemRow["Dr"] = sumDep > 0 ? Math.Abs(sumDep) : 0;
+                            currRemRow["Cr"] = sumDep < 0 ? Math.Abs(sumDep) : 0;
+                        }
+                        else
+                        {
+                             if(detDepDrSum>detDepCrSum)
+                            {
+                                sumDep*=-1;
+
+                            }
+                            currRemRow["Dr"] = sumDep < 0 ? Math.Abs(sumDep) : 0;
+                            currRemRow["Cr"] = sumDep > 0 ? Math.Abs(sumDep) : 0;
+                        }
+                        if (decimal.Parse(currRemRow["Dr"].ToString()) != 0)
+                        {
+                            currRemRow["PrefixId"] = "#BY";
+                        }
+                        else if (decimal.Parse(currRemRow["Cr"].ToString()) != 0)
+                        {
+                            currRemRow["PrefixId"] = "#TO";
+                        }
+                        else
+                        {
+                            currRemRow["PrefixId"] = DBNull.Value;
+                        }
+                    }
+                    if (detAmountSum != 0)
+                    {
+                        DataRow currRemRow = myParaDS.Tables["Voucher"].NewRow();
+                        currRemRow["VoucherId"] = BusinessHelper.NewPrimaryID("Voucher");
+                        myParaDS.Tables["Voucher"].Rows.Add(currRemRow);
+                        if (detAmountSum < 0)
+                            intAcMastIdOY = elem.getElementAccount(drOYVoMasDr["AcMastId"].ToString(), "#ASSETDIFFDR");
+                        else
+                            intAcMastIdOY = elem.getElementAccount(drOYVoMasDr["AcMastId"].ToString(), "#ASSETDIFFCR");
+                        currRemRow["VoMastId"] = intVomastID;
+                        currRemRow["VoTrTypeId"] = intVoTypeID;
+                        currRemRow["AcMastId"] = intAcMastIdOY;
+                        currRemRow["AcHeadId"] = intAcHeadIdOY;
+                        currRemRow["AcSubId"] = intAcSubIdOY;
+                        if (drcrtype == 1)
+                        {
+                            currRemRow["Dr"] = detAmountSum > 0 ? Math.Abs(detAmountSum) : 0;
+                            currRemRow["Cr"] = detAmountSum < 0 ? Math.Abs(detAmountSum) : 0;
+                        }
+                        else
+                        {
+                            currRemRow["Cr"] = detAmountSum > 0 ? Math.Abs(detAmountSum) : 0;
+                            currRemRow["Dr"] = detAmountSum < 0 ? Math.Abs(detAmountSum) : 0;
+                        }
+                        if (decimal.Parse(currRemRow["Dr"].ToString()) != 0)
+                        {
+                            currRemRow["PrefixId"] = "#BY";
+                        }
+                        else if (decimal.Parse(currRemRow["Cr"].ToString()) != 0)
+                        {
+                            currRemRow["PrefixId"] = "#TO";
+                        }
+                        else
+                        {
+                            currRemRow["PrefixId"] = DBNull.Value;
+                        }
+                    }
+                }
+            }
+        }
+
+       public DataSet getAssetItemByAssetItemId(string strAssetItemId)
+       {
+            VoAssetDetDB voAssetDetDB = new VoAssetDetDB();
+           return voAssetDetDB.getAssetItemByAssetItemID(strAssetItemId);
+       }
+
+       public string getVoucherIdByVoMastAcSubId(string strVoMastAcSubID)
+       {
+           VoAssetDetDB voAssetDetDB = new VoAssetDetDB();
+           return voAssetDetDB.getVoucherIdByVoMastAcSubId(strVoMastAcSubID);
+       }
+
+       private void removeVoucherRows(DataTable voucherTable, string activeVoMastID)
+       {
+           DataRow[] rowsVoucher = voucherTable.Select("VoMastId ='" + activeVoMastID + "'");
+           if (rowsVoucher.Length > 0)
+           {
+               TableHelper.deleteRows(rowsVoucher);
+           }
+       }
+
+       public decimal getBookValueByAssetItemID(string strAssetItemID, string strDt)
+       {
+            AssetDepreciationDB assetClassDB = new AssetDepreciationDB();
+           return assetClassDB.getClAssetItemBal(strAssetItemID, strDt);
+       }
+
+       public decimal getAssetFundValueByAssetItemID(string strAssetItemID, string strDt, string strVoMastID)
+       {
+            AssetDepreciationDB assetClassDB = new AssetDepreciationDB();
+           return assetClassDB.getClAssetItemFundBal(strAssetItemID, strDt, strVoMastID);
+       }
+       #endregion
+
+       #region Asset Item
+
+       public System.Data.DataSet getAssetItemByAcMastID(string strAcMastID)
+       {
+            AssetMastDB assetMastDB = new AssetMastDB();
+           return assetMastDB.GetAssetItemByAcMastID(strAcMastID);
+       }
+
+       public System.Data.DataSet GetAllAssetItem(string strCondi)
+       {
+            AssetMastDB assetMastDB = new AssetMastDB();
+           return assetMastDB.GetAllAssetItem(strCondi);
+       }
+
+       public System.Data.DataSet GetAssetItemByAcParentID(string strAcMastID,string strLocID)
+       {
+            AssetMastDB assetMastDB = new AssetMastDB();
+           return assetMastDB.GetAssetItemByAcParentID(strAcMastID,strLocID);
+       }
+
+       public string GetAllreadyPostedVoAssetDet(string strAcMastID, string strDt, string strBillMastID, string strLocID)
+       {
+           AssetMastDB assetMastDB = new AssetMastDB();
+           return assetMastDB.GetAllreadyPostedVoAssetDet(strAcMastID, strDt, strBillMastID, strLocID);
+       }
+       #endregion
+    }
+}
