@@ -6,7 +6,204 @@ namespace Asset.DS {
     ///Represents a strongly typed in-memory cache of data.
     ///</summary>
     public partial class AcAssetDS : global::System.Data.DataSet {
+        /// <summary>
+        ///Represents the strongly named DataTable class of "AcExtra", keyed on AcextraId. Its
+        ///columns follow Schema.acExtra().
+        ///</summary>
+        public partial class AcExtraDataTable : global::System.Data.DataTable, global::System.Collections.IEnumerable {
+            
+            private global::System.Data.DataColumn columnAcextraId, columnAcMastId, columnBmrNo, columnBmrDt,
+                columnR, columnT, columnBID, columnSlNo, columnLocId, columnEDT, columnPhId, columnSrCitiZen,
+                columnIntroPartyId, columnIntroName, columnOperateType, columnCollectorAcId, columnCollectorSubId,
+                columnOperatePartyId, columnOperateNos, columnStaff, columnAcSubBaseId, columnAcSubParentId,
+                columnTno, columnExciseNo, columnGrade, columnPartyMemId, columnFreezeType, columnActiveType,
+                columnHomeLocId, columnReferPartyId, columnIsStndInstuYN, columnDirector, columnDpAcParentId,
+                columnDpAcmastId;
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public AcExtraDataTable() {
+                this.TableName = "AcExtra";
+                this.BeginInit();
+                this.InitClass();
+                this.EndInit();
+            }
+            
+            public global::System.Data.DataColumn AcextraIdColumn { get { return this.columnAcextraId; } }
+            public global::System.Data.DataColumn AcMastIdColumn { get { return this.columnAcMastId; } }
+            public global::System.Data.DataColumn BmrNoColumn { get { return this.columnBmrNo; } }
+            public global::System.Data.DataColumn BmrDtColumn { get { return this.columnBmrDt; } }
+            public global::System.Data.DataColumn RColumn { get { return this.columnR; } }
+            public global::System.Data.DataColumn TColumn { get { return this.columnT; } }
+            public global::System.Data.DataColumn BIDColumn { get { return this.columnBID; } }
+            public global::System.Data.DataColumn SlNoColumn { get { return this.columnSlNo; } }
+            public global::System.Data.DataColumn LocIdColumn { get { return this.columnLocId; } }
+            public global::System.Data.DataColumn EDTColumn { get { return this.columnEDT; } }
+            public global::System.Data.DataColumn PhIdColumn { get { return this.columnPhId; } }
+            public global::System.Data.DataColumn SrCitiZenColumn { get { return this.columnSrCitiZen; } }
+            public global::System.Data.DataColumn IntroPartyIdColumn { get { return this.columnIntroPartyId; } }
+            public global::System.Data.DataColumn IntroNameColumn { get { return this.columnIntroName; } }
+            public global::System.Data.DataColumn OperateTypeColumn { get { return this.columnOperateType; } }
+            public global::System.Data.DataColumn CollectorAcIdColumn { get { return this.columnCollectorAcId; } }
+            public global::System.Data.DataColumn CollectorSubIdColumn { get { return this.columnCollectorSubId; } }
+            public global::System.Data.DataColumn OperatePartyIdColumn { get { return this.columnOperatePartyId; } }
+            public global::System.Data.DataColumn OperateNosColumn { get { return this.columnOperateNos; } }
+            public global::System.Data.DataColumn StaffColumn { get { return this.columnStaff; } }
+            public global::System.Data.DataColumn AcSubBaseIdColumn { get { return this.columnAcSubBaseId; } }
+            public global::System.Data.DataColumn AcSubParentIdColumn { get { return this.columnAcSubParentId; } }
+            public global::System.Data.DataColumn TnoColumn { get { return this.columnTno; } }
+            public global::System.Data.DataColumn ExciseNoColumn { get { return this.columnExciseNo; } }
+            public global::System.Data.DataColumn GradeColumn { get { return this.columnGrade; } }
+            public global::System.Data.DataColumn PartyMemIdColumn { get { return this.columnPartyMemId; } }
+            public global::System.Data.DataColumn FreezeTypeColumn { get { return this.columnFreezeType; } }
+            public global::System.Data.DataColumn ActiveTypeColumn { get { return this.columnActiveType; } }
+            public global::System.Data.DataColumn HomeLocIdColumn { get { return this.columnHomeLocId; } }
+            public global::System.Data.DataColumn ReferPartyIdColumn { get { return this.columnReferPartyId; } }
+            public global::System.Data.DataColumn IsStndInstuYNColumn { get { return this.columnIsStndInstuYN; } }
+            public global::System.Data.DataColumn DirectorColumn { get { return this.columnDirector; } }
+            public global::System.Data.DataColumn DpAcParentIdColumn { get { return this.columnDpAcParentId; } }
+            public global::System.Data.DataColumn DpAcmastIdColumn { get { return this.columnDpAcmastId; } }
+            
+            [global::System.ComponentModel.Browsable(false)]
+            public int Count {
+                get { return this.Rows.Count; }
+            }
+            
+            public AcExtraRow this[int index] {
+                get { return ((AcExtraRow)(this.Rows[index])); }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public void AddAcExtraRow(AcExtraRow row) {
+                this.Rows.Add(row);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public AcExtraRow NewAcExtraRow() {
+                return ((AcExtraRow)(this.NewRow()));
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public AcExtraRow FindByAcextraId(string AcextraId) {
+                return ((AcExtraRow)(this.Rows.Find(new object[] {
+                            AcextraId})));
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public virtual global::System.Collections.IEnumerator GetEnumerator() {
+                return this.Rows.GetEnumerator();
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public override global::System.Data.DataTable Clone() {
+                AcExtraDataTable cln = ((AcExtraDataTable)(base.Clone()));
+                cln.InitVars();
+                return cln;
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            protected override global::System.Data.DataTable CreateInstance() {
+                return new AcExtraDataTable();
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            internal void InitVars() {
+                this.columnAcextraId = base.Columns["AcextraId"];
+                this.columnAcMastId = base.Columns["AcMastId"];
+                this.columnBmrNo = base.Columns["BmrNo"];
+                this.columnBmrDt = base.Columns["BmrDt"];
+                this.columnR = base.Columns["R"];
+                this.columnT = base.Columns["T"];
+                this.columnBID = base.Columns["BID"];
+                this.columnSlNo = base.Columns["SlNo"];
+                this.columnLocId = base.Columns["LocId"];
+                this.columnEDT = base.Columns["EDT"];
+                this.columnPhId = base.Columns["PhId"];
+                this.columnSrCitiZen = base.Columns["SrCitiZen"];
+                this.columnIntroPartyId = base.Columns["IntroPartyId"];
+                this.columnIntroName = base.Columns["IntroName"];
+                this.columnOperateType = base.Columns["OperateType"];
+                this.columnCollectorAcId = base.Columns["CollectorAcId"];
+                this.columnCollectorSubId = base.Columns["CollectorSubId"];
+                this.columnOperatePartyId = base.Columns["OperatePartyId"];
+                this.columnOperateNos = base.Columns["OperateNos"];
+                this.columnStaff = base.Columns["Staff"];
+                this.columnAcSubBaseId = base.Columns["AcSubBaseId"];
+                this.columnAcSubParentId = base.Columns["AcSubParentId"];
+                this.columnTno = base.Columns["Tno"];
+                this.columnExciseNo = base.Columns["ExciseNo"];
+                this.columnGrade = base.Columns["Grade"];
+                this.columnPartyMemId = base.Columns["PartyMemId"];
+                this.columnFreezeType = base.Columns["FreezeType"];
+                this.columnActiveType = base.Columns["ActiveType"];
+                this.columnHomeLocId = base.Columns["HomeLocId"];
+                this.columnReferPartyId = base.Columns["ReferPartyId"];
+                this.columnIsStndInstuYN = base.Columns["IsStndInstuYN"];
+                this.columnDirector = base.Columns["Director"];
+                this.columnDpAcParentId = base.Columns["DpAcParentId"];
+                this.columnDpAcmastId = base.Columns["DpAcmastId"];
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            private void InitClass() {
+                AddColumn(this, "AcextraId", typeof(string), false, null);
+                AddColumn(this, "AcMastId", typeof(string), false, null);
+                AddColumn(this, "BmrNo", typeof(string), false, string.Empty);
+                AddColumn(this, "BmrDt", typeof(global::System.DateTime), true, null);
+                AddColumn(this, "R", typeof(short), false, 0);
+                AddColumn(this, "T", typeof(short), false, 0);
+                AddColumn(this, "BID", typeof(string), true, null);
+                AddColumn(this, "SlNo", typeof(int), false, 0);
+                AddColumn(this, "LocId", typeof(string), false, null);
+                AddColumn(this, "EDT", typeof(global::System.DateTime), false, null);
+                AddColumn(this, "PhId", typeof(string), false, null);
+                AddColumn(this, "SrCitiZen", typeof(short), false, 0);
+                AddColumn(this, "IntroPartyId", typeof(string), true, null);
+                AddColumn(this, "IntroName", typeof(string), false, string.Empty);
+                AddColumn(this, "OperateType", typeof(short), false, 0);
+                AddColumn(this, "CollectorAcId", typeof(string), true, null);
+                AddColumn(this, "CollectorSubId", typeof(string), true, null);
+                AddColumn(this, "OperatePartyId", typeof(string), true, null);
+                AddColumn(this, "OperateNos", typeof(short), false, 0);
+                AddColumn(this, "Staff", typeof(short), false, 0);
+                AddColumn(this, "AcSubBaseId", typeof(string), true, null);
+                AddColumn(this, "AcSubParentId", typeof(string), true, null);
+                AddColumn(this, "Tno", typeof(string), false, string.Empty);
+                AddColumn(this, "ExciseNo", typeof(string), false, string.Empty);
+                AddColumn(this, "Grade", typeof(string), false, string.Empty);
+                AddColumn(this, "PartyMemId", typeof(string), true, null);
+                AddColumn(this, "FreezeType", typeof(short), false, 0);
+                AddColumn(this, "ActiveType", typeof(short), false, 0);
+                AddColumn(this, "HomeLocId", typeof(string), true, null);
+                AddColumn(this, "ReferPartyId", typeof(string), true, null);
+                AddColumn(this, "IsStndInstuYN", typeof(short), false, 0);
+                AddColumn(this, "Director", typeof(short), false, 0);
+                AddColumn(this, "DpAcParentId", typeof(string), true, null);
+                AddColumn(this, "DpAcmastId", typeof(string), true, null);
+                this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] {
+                                base.Columns["AcextraId"]}, true));
+                this.InitVars();
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
+                return new AcExtraRow(builder);
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            protected override global::System.Type GetRowType() {
+                return typeof(AcExtraRow);
+            }
+        }
+        
         public partial class AcExtraRow : global::System.Data.DataRow {
+            
+            private AcExtraDataTable tableAcExtra;
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            internal AcExtraRow(global::System.Data.DataRowBuilder rb) : 
+                    base(rb) {
+                this.tableAcExtra = ((AcExtraDataTable)(this.Table));
+            }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public string IntroPartyId {

@@ -1836,5 +1836,47 @@ namespace Asset.DS
             assetClassac.PrimaryKey = keys;
             return assetClassac;
         }
+
+        /// <summary>
+        /// This method builds the AssetMast table of asset groups (Type 1) and their sub-groups
+        /// (Type 2, under AssetParentId), keyed on AssetMastID. It carries the same R, T, SlNo,
+        /// LocID, EDt, PhID, MID and audit columns as AssetClass.
+        /// </summary>
+        public DataTable assetMast() {
+            DataTable asset = new DataTable ("AssetMast");
+            addColumn (asset, "AssetMastID", "System.String", false, null);
+            addColumn (asset, "R", "System.Int16", false, 0);
+            addColumn (asset, "T", "System.Int16", false, 0);
+            addColumn (asset, "SlNo", "System.Int32", false, 0);
+            addColumn (asset, "LocID", "System.String", false, Settings.locationInfo.locationID);
+            addColumn (asset, "EDt", "System.DateTime", false, null);
+            addColumn (asset, "PhID", "System.String", false, Settings.companyInfo.ActivePHID);
+            addColumn (asset, "MID", "System.String", false, null);
+            addColumn (asset, "OID", "System.String", true, null);
+            addColumn (asset, "UN", "System.String", false, null);
+            addColumn (asset, "UCID", "System.String", true, null);
+            addColumn (asset, "UC", "System.String", false, string.Empty);
+            addColumn (asset, "AID", "System.String", true, null);
+            addColumn (asset, "AP", "System.String", false, string.Empty);
+            addColumn (asset, "CDt", "System.DateTime", false, null);
+            addColumn (asset, "SecID", "System.String", true, null);
+            addColumn (asset, "TNo", "System.String", false, string.Empty);
+            addColumn (asset, "Name", "System.String", false, string.Empty);
+            // A group (Type 1) has no parent, so AssetParentId is null for it.
+            addColumn (asset, "AssetParentId", "System.String", true, null);
+            addColumn (asset, "Type", "System.Int32", false, 0);
+            asset.PrimaryKey = new DataColumn[] { asset.Columns ["AssetMastID"] };
+            return asset;
+        }
+
+        // Adds a column of the named type; a null defaultValue leaves the column without a default.
+        private static void addColumn (DataTable table, string name, string typeName, bool allowDBNull, object defaultValue) {
+            DataColumn column = new DataColumn (name);
+            column.DataType = System.Type.GetType (typeName);
+            column.AllowDBNull = allowDBNull;
+            if (defaultValue != null)
+                column.DefaultValue = defaultValue;
+            table.Columns.Add (column);
+        }
     }
 }
