@@ -123,7 +123,7 @@ CREATE TABLE AssetDepM (
   DepMethodCode citext DEFAULT '',
   EligibleValCode citext DEFAULT '',
   BalRetainAmt numeric(18,2) DEFAULT 0,
-  MinMonth numeric(18,2) DEFAULT 0,
+  MinMonth integer DEFAULT 0,
   DepMCode citext DEFAULT '',
   PRIMARY KEY (AssetDepMID)
 );
@@ -474,6 +474,7 @@ CREATE TABLE ElementAc (
 -- VoAssetDet its asset lines and VoAssetExtra the asset transaction type.
 CREATE TABLE BillMast (
   BillMastId citext PRIMARY KEY,
+  VcNo integer DEFAULT 0,
   Dt timestamp,
   LocId citext,
   VoTypeId citext,
@@ -514,6 +515,7 @@ CREATE TABLE VoAssetDet (
   FundAmount numeric(18,2) DEFAULT 0,
   FundDr numeric(18,2) DEFAULT 0,
   FundCr numeric(18,2) DEFAULT 0,
+  DiffAmount numeric(18,2) DEFAULT 0,
   DepUpToDt timestamp,
   R smallint DEFAULT 0,
   T smallint DEFAULT 0

@@ -260,8 +260,8 @@ namespace Asset
 			decimal decTotalDeprciationAmt = 0;
 			foreach(DataRow dr in assetItemDs.Tables[0].Rows)
 			{
-				getCalcFDt(dr["AsssetItemID"].ToString(),objUsrFdt.ToString(),strUserTDt,strVoMastID) ;
-				decTotalDeprciationAmt = decTotalDeprciationAmt + CalcDepreciationAmountByAssetItemID(dr["AsssetItemID"].ToString(),strUserTDt) ;
+				getCalcFDt(dr["AssetItemID"].ToString(),objUsrFdt.ToString(),strUserTDt,strVoMastID) ;
+				decTotalDeprciationAmt = decTotalDeprciationAmt + CalcDepreciationAmountByAssetItemID(dr["AssetItemID"].ToString(),strUserTDt) ;
 			}
 			return decTotalDeprciationAmt;
 		}
@@ -281,8 +281,8 @@ namespace Asset
 			decimal decTotalDeprciationAmt = 0;
 			foreach(DataRow dr in assetItemDs.Tables[0].Rows)
 			{
-				getCalcFDt(dr["AsssetItemID"].ToString(),objUsrFdt.ToString(),strUserTDt,strVoMastID) ;
-				decTotalDeprciationAmt = decTotalDeprciationAmt + CalcDepreciationAmountByAssetItemID(dr["AsssetItemID"].ToString(),strUserTDt) ;
+				getCalcFDt(dr["AssetItemID"].ToString(),objUsrFdt.ToString(),strUserTDt,strVoMastID) ;
+				decTotalDeprciationAmt = decTotalDeprciationAmt + CalcDepreciationAmountByAssetItemID(dr["AssetItemID"].ToString(),strUserTDt) ;
 			}
 			return decTotalDeprciationAmt;
 		}
@@ -303,8 +303,8 @@ namespace Asset
 			decimal decTotalDeprciationAmt = 0;
 			foreach(DataRow dr in assetItemDs.Tables[0].Rows)
 			{
-				getCalcFDt(dr["AsssetItemID"].ToString(),objUsrFdt.ToString(),strUserTDt,strVoMastID) ;
-				decTotalDeprciationAmt = decTotalDeprciationAmt + CalcDepreciationAmountByAssetItemID(dr["AsssetItemID"].ToString(),strUserTDt) ;
+				getCalcFDt(dr["AssetItemID"].ToString(),objUsrFdt.ToString(),strUserTDt,strVoMastID) ;
+				decTotalDeprciationAmt = decTotalDeprciationAmt + CalcDepreciationAmountByAssetItemID(dr["AssetItemID"].ToString(),strUserTDt) ;
 			}
 			return decTotalDeprciationAmt;
 		}
@@ -334,8 +334,8 @@ namespace Asset
 			decimal decTotalDeprciationAmt = 0;
 			foreach(DataRow dr in assetItemDs.Tables[0].Rows)
 			{
-				getCalcFDt(dr["AsssetItemID"].ToString(),objUsrFdt.ToString(),strUserTDt,strVoMastID) ;
-				decTotalDeprciationAmt = decTotalDeprciationAmt + CalcDepreciationAmountByAssetItemID(dr["AsssetItemID"].ToString(),strUserTDt) ;
+				getCalcFDt(dr["AssetItemID"].ToString(),objUsrFdt.ToString(),strUserTDt,strVoMastID) ;
+				decTotalDeprciationAmt = decTotalDeprciationAmt + CalcDepreciationAmountByAssetItemID(dr["AssetItemID"].ToString(),strUserTDt) ;
 			}
 			return decTotalDeprciationAmt;
 		}
@@ -363,8 +363,8 @@ namespace Asset
 			decimal decTotalDeprciationAmt = 0;
 			foreach(DataRow dr in assetItemDs.Tables[0].Rows)
 			{
-				getCalcFDt(dr["AsssetItemID"].ToString(),objUsrFdt.ToString(),strUserTDt,strVoMastID) ;
-				decTotalDeprciationAmt = decTotalDeprciationAmt + CalcDepreciationAmountByAssetItemID(dr["AsssetItemID"].ToString(),strUserTDt) ;
+				getCalcFDt(dr["AssetItemID"].ToString(),objUsrFdt.ToString(),strUserTDt,strVoMastID) ;
+				decTotalDeprciationAmt = decTotalDeprciationAmt + CalcDepreciationAmountByAssetItemID(dr["AssetItemID"].ToString(),strUserTDt) ;
 			}
 			return decTotalDeprciationAmt;
 		}
@@ -394,8 +394,8 @@ namespace Asset
 			decimal decTotalDeprciationAmt = 0;
 			foreach(DataRow dr in assetItemDs.Tables[0].Rows)
 			{
-				getCalcFDt(dr["AsssetItemID"].ToString(),objUsrFdt.ToString(),strUserTDt,strVoMastID) ;
-				decTotalDeprciationAmt = decTotalDeprciationAmt + CalcDepreciationAmountByAssetItemID(dr["AsssetItemID"].ToString(),strUserTDt) ;
+				getCalcFDt(dr["AssetItemID"].ToString(),objUsrFdt.ToString(),strUserTDt,strVoMastID) ;
+				decTotalDeprciationAmt = decTotalDeprciationAmt + CalcDepreciationAmountByAssetItemID(dr["AssetItemID"].ToString(),strUserTDt) ;
 			}
 			return decTotalDeprciationAmt;
 		}
