@@ -10,28 +10,14 @@ namespace BusinessRules
 	{
 		public DataSet getByplentityid(string entityID)
 		{
-			return query("SELECT StrCode, IntCode, PLCodeName FROM PLCodeMast WHERE R = 0 AND PLEntityID = @p0 ORDER BY IntCode", entityID);
+			return DataBase.query("SELECT StrCode, IntCode, PLCodeName FROM PLCodeMast WHERE R = 0 AND PLEntityID = @p0 ORDER BY IntCode", entityID);
 		}
 
 		/// <summary>The ways an asset is acquired; a non-empty condition narrows the list.</summary>
 		public DataSet getAssetAquireMode(string condi)
 		{
-			return query("SELECT IntCode, PLCodeName FROM PLCodeMast WHERE R = 0 AND PLEntityID = '#ASSETAQMODE'" +
+			return DataBase.query("SELECT IntCode, PLCodeName FROM PLCodeMast WHERE R = 0 AND PLEntityID = '#ASSETAQMODE'" +
 				(string.IsNullOrEmpty(condi) ? string.Empty : " AND " + condi) + " ORDER BY IntCode");
-		}
-
-		internal static DataSet query(string sql, params object[] values)
-		{
-			DataBase db = new DataBase();
-			using (IDbConnection conn = db.GetConnection())
-				return db.ExecuteDataset(conn, CommandType.Text, sql, values);
-		}
-
-		internal static object scalar(string sql, params object[] values)
-		{
-			DataBase db = new DataBase();
-			using (IDbConnection conn = db.GetConnection())
-				return db.ExecuteScalar(conn, CommandType.Text, sql, values);
 		}
 	}
 
@@ -40,7 +26,7 @@ namespace BusinessRules
 	{
 		public decimal getConfigNByID(string configID)
 		{
-			object value = PLCodeMast.scalar("SELECT ConfigN FROM ConfigMast WHERE ConfigId = @p0", configID);
+			object value = DataBase.scalar("SELECT ConfigN FROM ConfigMast WHERE ConfigId = @p0", configID);
 			return Convert.ToDecimal(value);
 		}
 	}
@@ -50,7 +36,7 @@ namespace BusinessRules
 	{
 		public DataSet getBySuperId(string acSuperId)
 		{
-			return PLCodeMast.query("SELECT AcActId, Name, AcSuperId FROM AcAct WHERE R = 0 AND AcSuperId = @p0 ORDER BY Name", acSuperId);
+			return DataBase.query("SELECT AcActId, Name, AcSuperId FROM AcAct WHERE R = 0 AND AcSuperId = @p0 ORDER BY Name", acSuperId);
 		}
 	}
 
@@ -59,7 +45,7 @@ namespace BusinessRules
 	{
 		public object getElementAccount(string acHeadId, string elementID)
 		{
-			return PLCodeMast.scalar("SELECT AcMastId FROM ElementAc WHERE R = 0 AND AcHeadId = @p0 AND ElementId = @p1", acHeadId, elementID);
+			return DataBase.scalar("SELECT AcMastId FROM ElementAc WHERE R = 0 AND AcHeadId = @p0 AND ElementId = @p1", acHeadId, elementID);
 		}
 	}
 
@@ -69,7 +55,7 @@ namespace BusinessRules
 		/// <summary>The date from which the location keeps its books in the system.</summary>
 		public string getBookBeginingDate(string locID, string acMastID)
 		{
-			return PLCodeMast.scalar("SELECT BookBeginDt FROM LocSec WHERE LocSecId = @p0", locID).ToString();
+			return DataBase.scalar("SELECT BookBeginDt FROM LocSec WHERE LocSecId = @p0", locID).ToString();
 		}
 	}
 
@@ -79,7 +65,7 @@ namespace BusinessRules
 		/// <summary>How the master gives its numbers: entry type, prefix and suffix.</summary>
 		public Common.Model.Number getNoConfig(string nomastID, DateTime entryDt)
 		{
-			DataSet ds = PLCodeMast.query("SELECT NoEntryType, Pfix, Sfix FROM NoMast WHERE NoMastId = @p0", nomastID);
+			DataSet ds = DataBase.query("SELECT NoEntryType, Pfix, Sfix FROM NoMast WHERE NoMastId = @p0", nomastID);
 			Common.Model.Number number = new Common.Model.Number();
 			if (ds.Tables[0].Rows.Count == 0)
 				return number;
@@ -100,7 +86,7 @@ namespace BusinessRules
 		/// </summary>
 		public string getNomastid(string acParentID, string locID, string secID)
 		{
-			object id = PLCodeMast.scalar("SELECT NoMastId FROM NoMast WHERE R = 0 AND AcParentId = @p0" +
+			object id = DataBase.scalar("SELECT NoMastId FROM NoMast WHERE R = 0 AND AcParentId = @p0" +
 				" AND (LocId = @p1 OR coalesce(LocId, '') = '') AND (SecId = @p2 OR coalesce(SecId, '') = '')" +
 				" ORDER BY coalesce(LocId, '') DESC, coalesce(SecId, '') DESC", acParentID, locID, secID);
 			return id == null ? string.Empty : id.ToString();
@@ -109,7 +95,7 @@ namespace BusinessRules
 		/// <summary>The ledger settings of the parent that its sub-accounts take over.</summary>
 		public Common.Model.Account getAcProperties(string acParentID)
 		{
-			DataSet ds = PLCodeMast.query("SELECT AcActId, AcSuperId, BalSheet, HasSubAc, LinkSub, Inveffect FROM AcMast WHERE AcMastId = @p0", acParentID);
+			DataSet ds = DataBase.query("SELECT AcActId, AcSuperId, BalSheet, HasSubAc, LinkSub, Inveffect FROM AcMast WHERE AcMastId = @p0", acParentID);
 			Common.Model.Account account = new Common.Model.Account();
 			if (ds.Tables[0].Rows.Count == 0)
 				return account;

@@ -45,6 +45,22 @@ namespace DataAccess
 				return command.ExecuteScalar();
 		}
 
+		/// <summary>Runs a query on a connection of its own.</summary>
+		internal static DataSet query(string commandText, params object[] values)
+		{
+			DataBase db = new DataBase();
+			using (IDbConnection connection = db.GetConnection())
+				return db.ExecuteDataset(connection, CommandType.Text, commandText, values);
+		}
+
+		/// <summary>ExecuteScalar on a connection of its own.</summary>
+		internal static object scalar(string commandText, params object[] values)
+		{
+			DataBase db = new DataBase();
+			using (IDbConnection connection = db.GetConnection())
+				return db.ExecuteScalar(connection, CommandType.Text, commandText, values);
+		}
+
 		public int ExecuteNonQuery(IDbTransaction transaction, CommandType commandType, string commandText, params object[] values)
 		{
 			using (IDbCommand command = createCommand(transaction.Connection, transaction, commandType, commandText, values))
@@ -63,8 +79,7 @@ namespace DataAccess
 					continue;
 				string sql = "SELECT * FROM " + table.TableName + " WHERE " + keyColumn + " = @p0" +
 					(table.Columns.Contains("R") ? " AND R = 0" : string.Empty);
-				DbDataAdapter adapter = Settings.providerFactory.CreateDataAdapter();
-				adapter.SelectCommand = (DbCommand)createCommand(connection, null, CommandType.Text, sql, new object[] { id });
+				DbDataAdapter adapter = adapterFor(createCommand(connection, null, CommandType.Text, sql, new object[] { id }));
 				adapter.MissingSchemaAction = MissingSchemaAction.Ignore;
 				adapter.Fill(table);
 			}
@@ -183,10 +198,15 @@ namespace DataAccess
 		private DataSet fill(IDbCommand command)
 		{
 			DataSet ds = new DataSet();
+			adapterFor(command).Fill(ds);
+			return ds;
+		}
+
+		private static DbDataAdapter adapterFor(IDbCommand command)
+		{
 			DbDataAdapter adapter = Settings.providerFactory.CreateDataAdapter();
 			adapter.SelectCommand = (DbCommand)command;
-			adapter.Fill(ds);
-			return ds;
+			return adapter;
 		}
 	}
 }

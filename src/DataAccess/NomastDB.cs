@@ -22,10 +22,7 @@ namespace DataAccess
 		/// <summary>The number given by hand, in the master's format.</summary>
 		public Number newAcNoByManual(string nomastID, string acParentID, string brPfixLoc, string brPfixSec, string pfix, int vcNo, string sfix)
 		{
-			DataBase database = new DataBase();
-			DataSet ds;
-			using (IDbConnection conn = database.GetConnection())
-				ds = database.ExecuteDataset(conn, CommandType.Text, "SELECT * FROM NoMast WHERE NoMastId = @p0", nomastID);
+			DataSet ds = DataBase.query("SELECT * FROM NoMast WHERE NoMastId = @p0", nomastID);
 			return format(ds.Tables[0].Rows[0], brPfixLoc, brPfixSec, pfix, vcNo, sfix);
 		}
 
@@ -61,10 +58,7 @@ namespace DataAccess
 		/// <summary>The branch prefix of a location or section; empty when it has none.</summary>
 		public string getBrPfix(string locSecID)
 		{
-			DataBase database = new DataBase();
-			object value;
-			using (IDbConnection conn = database.GetConnection())
-				value = database.ExecuteScalar(conn, CommandType.Text, "SELECT BrPfix FROM LocSec WHERE LocSecId = @p0", locSecID);
+			object value = DataBase.scalar("SELECT BrPfix FROM LocSec WHERE LocSecId = @p0", locSecID);
 			return value == null ? string.Empty : value.ToString();
 		}
 	}
