@@ -7,8 +7,8 @@ namespace Asset.DS {
     ///</summary>
     public partial class AcAssetDS : global::System.Data.DataSet {
         /// <summary>
-        ///Represents the strongly named DataTable class of "AcExtra", keyed on AcextraId. Its
-        ///columns follow Schema.acExtra().
+        ///Represents the strongly named DataTable class of "AcExtra", keyed on AcextraId, with the
+        ///columns of Schema.acExtra().
         ///</summary>
         public partial class AcExtraDataTable : global::System.Data.DataTable, global::System.Collections.IEnumerable {
             
@@ -145,40 +145,11 @@ namespace Asset.DS {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             private void InitClass() {
-                AddColumn(this, "AcextraId", typeof(string), false, null);
-                AddColumn(this, "AcMastId", typeof(string), false, null);
-                AddColumn(this, "BmrNo", typeof(string), false, string.Empty);
-                AddColumn(this, "BmrDt", typeof(global::System.DateTime), true, null);
-                AddColumn(this, "R", typeof(short), false, 0);
-                AddColumn(this, "T", typeof(short), false, 0);
-                AddColumn(this, "BID", typeof(string), true, null);
-                AddColumn(this, "SlNo", typeof(int), false, 0);
-                AddColumn(this, "LocId", typeof(string), false, null);
-                AddColumn(this, "EDT", typeof(global::System.DateTime), false, null);
-                AddColumn(this, "PhId", typeof(string), false, null);
-                AddColumn(this, "SrCitiZen", typeof(short), false, 0);
-                AddColumn(this, "IntroPartyId", typeof(string), true, null);
-                AddColumn(this, "IntroName", typeof(string), false, string.Empty);
-                AddColumn(this, "OperateType", typeof(short), false, 0);
-                AddColumn(this, "CollectorAcId", typeof(string), true, null);
-                AddColumn(this, "CollectorSubId", typeof(string), true, null);
-                AddColumn(this, "OperatePartyId", typeof(string), true, null);
-                AddColumn(this, "OperateNos", typeof(short), false, 0);
-                AddColumn(this, "Staff", typeof(short), false, 0);
-                AddColumn(this, "AcSubBaseId", typeof(string), true, null);
-                AddColumn(this, "AcSubParentId", typeof(string), true, null);
-                AddColumn(this, "Tno", typeof(string), false, string.Empty);
-                AddColumn(this, "ExciseNo", typeof(string), false, string.Empty);
-                AddColumn(this, "Grade", typeof(string), false, string.Empty);
-                AddColumn(this, "PartyMemId", typeof(string), true, null);
-                AddColumn(this, "FreezeType", typeof(short), false, 0);
-                AddColumn(this, "ActiveType", typeof(short), false, 0);
-                AddColumn(this, "HomeLocId", typeof(string), true, null);
-                AddColumn(this, "ReferPartyId", typeof(string), true, null);
-                AddColumn(this, "IsStndInstuYN", typeof(short), false, 0);
-                AddColumn(this, "Director", typeof(short), false, 0);
-                AddColumn(this, "DpAcParentId", typeof(string), true, null);
-                AddColumn(this, "DpAcmastId", typeof(string), true, null);
+                // The columns, their order, types and defaults are those of Schema.acExtra().
+                foreach (global::System.Data.DataColumn column in new Schema().acExtra().Columns) {
+                    AddColumn(this, column.ColumnName, column.DataType, column.AllowDBNull,
+                        ((column.DefaultValue == global::System.DBNull.Value) ? null : column.DefaultValue));
+                }
                 this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] {
                                 base.Columns["AcextraId"]}, true));
                 this.InitVars();

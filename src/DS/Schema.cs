@@ -1844,39 +1844,29 @@ namespace Asset.DS
         /// </summary>
         public DataTable assetMast() {
             DataTable asset = new DataTable ("AssetMast");
-            addColumn (asset, "AssetMastID", "System.String", false, null);
-            addColumn (asset, "R", "System.Int16", false, 0);
-            addColumn (asset, "T", "System.Int16", false, 0);
-            addColumn (asset, "SlNo", "System.Int32", false, 0);
-            addColumn (asset, "LocID", "System.String", false, Settings.locationInfo.locationID);
-            addColumn (asset, "EDt", "System.DateTime", false, null);
-            addColumn (asset, "PhID", "System.String", false, Settings.companyInfo.ActivePHID);
-            addColumn (asset, "MID", "System.String", false, null);
-            addColumn (asset, "OID", "System.String", true, null);
-            addColumn (asset, "UN", "System.String", false, null);
-            addColumn (asset, "UCID", "System.String", true, null);
-            addColumn (asset, "UC", "System.String", false, string.Empty);
-            addColumn (asset, "AID", "System.String", true, null);
-            addColumn (asset, "AP", "System.String", false, string.Empty);
-            addColumn (asset, "CDt", "System.DateTime", false, null);
-            addColumn (asset, "SecID", "System.String", true, null);
-            addColumn (asset, "TNo", "System.String", false, string.Empty);
-            addColumn (asset, "Name", "System.String", false, string.Empty);
+            AcAssetDS.AddColumn (asset, "AssetMastID", typeof (string), false, null);
+            AcAssetDS.AddColumn (asset, "R", typeof (short), false, 0);
+            AcAssetDS.AddColumn (asset, "T", typeof (short), false, 0);
+            AcAssetDS.AddColumn (asset, "SlNo", typeof (int), false, 0);
+            AcAssetDS.AddColumn (asset, "LocID", typeof (string), false, Settings.locationInfo.locationID);
+            AcAssetDS.AddColumn (asset, "EDt", typeof (DateTime), false, null);
+            AcAssetDS.AddColumn (asset, "PhID", typeof (string), false, Settings.companyInfo.ActivePHID);
+            AcAssetDS.AddColumn (asset, "MID", typeof (string), false, null);
+            AcAssetDS.AddColumn (asset, "OID", typeof (string), true, null);
+            AcAssetDS.AddColumn (asset, "UN", typeof (string), false, null);
+            AcAssetDS.AddColumn (asset, "UCID", typeof (string), true, null);
+            AcAssetDS.AddColumn (asset, "UC", typeof (string), false, string.Empty);
+            AcAssetDS.AddColumn (asset, "AID", typeof (string), true, null);
+            AcAssetDS.AddColumn (asset, "AP", typeof (string), false, string.Empty);
+            AcAssetDS.AddColumn (asset, "CDt", typeof (DateTime), false, null);
+            AcAssetDS.AddColumn (asset, "SecID", typeof (string), true, null);
+            AcAssetDS.AddColumn (asset, "TNo", typeof (string), false, string.Empty);
+            AcAssetDS.AddColumn (asset, "Name", typeof (string), false, string.Empty);
             // A group (Type 1) has no parent, so AssetParentId is null for it.
-            addColumn (asset, "AssetParentId", "System.String", true, null);
-            addColumn (asset, "Type", "System.Int32", false, 0);
+            AcAssetDS.AddColumn (asset, "AssetParentId", typeof (string), true, null);
+            AcAssetDS.AddColumn (asset, "Type", typeof (int), false, 0);
             asset.PrimaryKey = new DataColumn[] { asset.Columns ["AssetMastID"] };
             return asset;
-        }
-
-        // Adds a column of the named type; a null defaultValue leaves the column without a default.
-        private static void addColumn (DataTable table, string name, string typeName, bool allowDBNull, object defaultValue) {
-            DataColumn column = new DataColumn (name);
-            column.DataType = System.Type.GetType (typeName);
-            column.AllowDBNull = allowDBNull;
-            if (defaultValue != null)
-                column.DefaultValue = defaultValue;
-            table.Columns.Add (column);
         }
     }
 }

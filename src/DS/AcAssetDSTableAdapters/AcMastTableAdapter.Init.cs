@@ -18,8 +18,6 @@ namespace Asset.DS.AcAssetDSTableAdapters {
 
         private DbConnection _connection;
 
-        private DbTransaction _transaction;
-
         /// <summary>The data adapter whose InsertCommand and UpdateCommand Insert and Update run; built on first use.</summary>
         public DbDataAdapter Adapter {
             get {
@@ -31,7 +29,7 @@ namespace Asset.DS.AcAssetDSTableAdapters {
         }
 
         /// <summary>
-        /// The connection the commands run on. By default a new connection of the provider on
+        /// The connection the commands run on: a new connection of the provider on
         /// Common.Settings.connectionString; Insert and Update open it only if it is closed.
         /// </summary>
         public DbConnection Connection {
@@ -40,26 +38,6 @@ namespace Asset.DS.AcAssetDSTableAdapters {
                     this.InitConnection();
                 }
                 return this._connection;
-            }
-            set {
-                this._connection = value;
-                if ((this._adapter != null)) {
-                    this._adapter.InsertCommand.Connection = value;
-                    this._adapter.UpdateCommand.Connection = value;
-                }
-            }
-        }
-
-        /// <summary>The transaction the commands join; setting one also moves them onto its connection.</summary>
-        public DbTransaction Transaction {
-            get { return this._transaction; }
-            set {
-                this._transaction = value;
-                if ((value != null)) {
-                    this.Connection = value.Connection;
-                }
-                this.Adapter.InsertCommand.Transaction = value;
-                this.Adapter.UpdateCommand.Transaction = value;
             }
         }
 
@@ -75,11 +53,6 @@ namespace Asset.DS.AcAssetDSTableAdapters {
                 throw new global::System.NotSupportedException("The provider factory creates no data adapter.");
             }
             AcAssetDS.AcMastDataTable table = new AcAssetDS.AcMastDataTable();
-            DataTableMapping tableMapping = new DataTableMapping("Table", "AcMast");
-            foreach (DataColumn column in table.Columns) {
-                tableMapping.ColumnMappings.Add(column.ColumnName, column.ColumnName);
-            }
-            adapter.TableMappings.Add(tableMapping);
             DbCommand insert = this.CreateCommand(factory);
             DbCommand update = this.CreateCommand(factory);
             StringBuilder names = new StringBuilder();
@@ -93,8 +66,8 @@ namespace Asset.DS.AcAssetDSTableAdapters {
                 names.Append(separator).Append(name);
                 values.Append(separator).Append("@").Append(name);
                 sets.Append(separator).Append(name).Append(" = @").Append(name);
-                AddParameter(insert, name, ToDbType(column.DataType, factory), name, DataRowVersion.Current, false);
-                AddParameter(update, name, ToDbType(column.DataType, factory), name, DataRowVersion.Current, false);
+                AddParameter(insert, name, ToDbType(column.DataType, factory));
+                AddParameter(update, name, ToDbType(column.DataType, factory));
             }
             // Second pass: the original values that find the row. A nullable column takes two
             // parameters, IsNull_X (1 when the original was null) and then Original_X, so that a
@@ -107,12 +80,12 @@ namespace Asset.DS.AcAssetDSTableAdapters {
                 if (column.AllowDBNull) {
                     where.Append("((@IsNull_").Append(name).Append(" = 1 AND ").Append(name).Append(" IS NULL) OR (")
                         .Append(name).Append(" = @Original_").Append(name).Append("))");
-                    AddParameter(update, "IsNull_" + name, DbType.Int32, name, DataRowVersion.Original, true);
+                    AddParameter(update, "IsNull_" + name, DbType.Int32);
                 }
                 else {
                     where.Append("(").Append(name).Append(" = @Original_").Append(name).Append(")");
                 }
-                AddParameter(update, "Original_" + name, ToDbType(column.DataType, factory), name, DataRowVersion.Original, false);
+                AddParameter(update, "Original_" + name, ToDbType(column.DataType, factory));
             }
             insert.CommandText = "INSERT INTO AcMast (" + names + ") VALUES (" + values + ")";
             update.CommandText = "UPDATE AcMast SET " + sets + " WHERE (" + where + ")";
@@ -125,17 +98,13 @@ namespace Asset.DS.AcAssetDSTableAdapters {
             DbCommand command = factory.CreateCommand();
             command.CommandType = CommandType.Text;
             command.Connection = this.Connection;
-            command.Transaction = this._transaction;
             return command;
         }
 
-        private static void AddParameter(DbCommand command, string name, DbType type, string sourceColumn, DataRowVersion version, bool sourceColumnNullMapping) {
+        private static void AddParameter(DbCommand command, string name, DbType type) {
             DbParameter parameter = command.CreateParameter();
             parameter.ParameterName = "@" + name;
             parameter.DbType = type;
-            parameter.SourceColumn = sourceColumn;
-            parameter.SourceVersion = version;
-            parameter.SourceColumnNullMapping = sourceColumnNullMapping;
             command.Parameters.Add(parameter);
         }
 
