@@ -23,10 +23,7 @@ namespace SqlServerStandIn
     /// <summary>A PostgreSQL connection (Npgsql connection string) whose commands speak T-SQL.</summary>
     public sealed class StandInConnection : DbConnection
     {
-        internal readonly NpgsqlConnection Inner;
-
-        public StandInConnection() : this(string.Empty) { }
-        public StandInConnection(string connectionString) { Inner = new NpgsqlConnection(connectionString); }
+        internal readonly NpgsqlConnection Inner = new NpgsqlConnection();
 
         public override string ConnectionString
         {
@@ -82,7 +79,5 @@ namespace SqlServerStandIn
     /// <summary>Fills DataSets and DataTables (and updates them) through StandInCommands.</summary>
     public sealed class StandInDataAdapter : DbDataAdapter
     {
-        public StandInDataAdapter() { }
-        public StandInDataAdapter(DbCommand selectCommand) { SelectCommand = selectCommand; }
     }
 }

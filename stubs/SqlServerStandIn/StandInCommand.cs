@@ -18,13 +18,6 @@ namespace SqlServerStandIn
         private StandInConnection connection;
         private StandInTransaction transaction;
 
-        public StandInCommand() { }
-        public StandInCommand(string commandText, StandInConnection connection)
-        {
-            CommandText = commandText;
-            Connection = connection;
-        }
-
         public override string CommandText { get; set; } = string.Empty;
         public override int CommandTimeout { get => inner.CommandTimeout; set => inner.CommandTimeout = value; }
         public override CommandType CommandType { get => inner.CommandType; set => inner.CommandType = value; }
