@@ -21,5 +21,5 @@ psql_ -c "DROP DATABASE IF EXISTS $db WITH (FORCE)"
 psql_ -c "CREATE DATABASE $db"
 psql_ -c "ALTER DATABASE $db SET DateStyle = 'ISO, DMY'"
 for f in db/*.sql; do
-  psql_ -d "$db" -f "$f"
+  psql_ -d "$db" < "$f"
 done
