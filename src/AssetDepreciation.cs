@@ -86,9 +86,9 @@ namespace Asset
 					AssetDepMast assetDepMastBL = new AssetDepMast();
 					strCalMethod = string.Empty;
 					strValueType = string.Empty;
-					if(assetGProwIdDs.Tables[0].Rows[0]["AssetDepMID"] != null)
+					if(assetMProwIdDs.Tables[0].Rows[0]["AssetDepMID"] != null)
 					{
-						DataSet assetDepMastDs = assetDepMastBL.getByID(assetGProwIdDs.Tables[0].Rows[0]["AssetDepMID"].ToString());
+						DataSet assetDepMastDs = assetDepMastBL.getByID(assetMProwIdDs.Tables[0].Rows[0]["AssetDepMID"].ToString());
 						strValueType = assetDepMastDs.Tables[0].Rows[0]["EligibleValCode"].ToString();
 						strCalMethod = assetDepMastDs.Tables[0].Rows[0]["depmethodcode"].ToString();
 					}
@@ -466,7 +466,8 @@ namespace Asset
 
 					// Half-year method: each half uses rate * 6/1200, i.e. half the yearly
 					// percentage. With a balance of 10,000 and a rate of 10, each half gives 500.
-					decAmt = (decHalfYearBalance - decOpFundBal * -1) * decCalRate * 6/1200; 
+					if(decHalfYearBalance > 0)
+						decAmt = (decHalfYearBalance - decOpFundBal * -1) * decCalRate * 6/1200; 
 					// The second half is charged only when a year-end balance was read, which
 					// happens only when the period spans the year-end date.
 					if(decYearEndBalance > 0)
@@ -605,12 +606,12 @@ namespace Asset
 			newTbl.Columns.Add("Days",typeof(int));
 			newDs.Tables.Add(newTbl);
 			DataTable newtbl = newDs.Tables[0];
-			// The first row carries the opening balance at the start date, so the running balance
-			// starts from the value held before the period.
+			// The first row carries the opening balance less the fund at the start date, so the
+			// running balance starts from the net value held before the period.
 			dr = newtbl.NewRow();
 			dr["AssetItemID"]= strAssetItemID;
 			dr["Dt"] = strFDt;
-			dr["Dr"] = decOpBal;
+			dr["Dr"] = decOpBal + decOpFundBal;
 			dr["Cr"] = 0;
 			dr["Balance"] = 0;
 			newtbl.Rows.Add(dr);

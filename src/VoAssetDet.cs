@@ -106,13 +106,13 @@ namespace Asset
                         {
                             if (voAssetDetChilds.drcrType == 1)
                             {
-                                myNewDetRow["FundDr"] = voAssetDetChilds.FundAmount > 0 ? Math.Abs(voAssetDetChilds.FundAmount) : 0;
-                                myNewDetRow["FundCr"] = voAssetDetChilds.FundAmount < 0 ? voAssetDetChilds.FundAmount : 0;
+                                myNewDetRow["FundDr"] = voAssetDetChilds.FundAmount > 0 ? voAssetDetChilds.FundAmount : 0;
+                                myNewDetRow["FundCr"] = voAssetDetChilds.FundAmount < 0 ? Math.Abs(voAssetDetChilds.FundAmount) : 0;
                             }
                             else
                             {
-                                myNewDetRow["FundDr"] = voAssetDetChilds.FundAmount < 0 ? voAssetDetChilds.FundAmount : 0;
-                                myNewDetRow["FundCr"] = voAssetDetChilds.FundAmount > 0 ? Math.Abs(voAssetDetChilds.FundAmount) : 0;
+                                myNewDetRow["FundDr"] = voAssetDetChilds.FundAmount < 0 ? Math.Abs(voAssetDetChilds.FundAmount) : 0;
+                                myNewDetRow["FundCr"] = voAssetDetChilds.FundAmount > 0 ? voAssetDetChilds.FundAmount : 0;
                             }
                         }
                         else

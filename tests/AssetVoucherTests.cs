@@ -20,21 +20,15 @@ namespace Asset.Tests
 			return AssetEntries.NewAsset(DepreciationMastersTests.NewDepMethod("F"), DepreciationMastersTests.NewDepGroup(10m, 10m), bought, amounts);
 		}
 
-		[Fact]
-		public void VoucherAssetLinesAndTheirVoucherRowsArePreparedAndPosted()
+		/// <summary>The host's voucher DataSet: its Vomast row, and the posted tables as the database has them.</summary>
+		static DataSet VoucherDataSet(string vo, string head, int drCrType)
 		{
-			string[] a = NewAsset("01/04/2023", 6000m, 4000m);
-			string head = a[0], sub = a[1], fund = TestDb.Id("A"), depAc = TestDb.Id("A"), diff = TestDb.Id("A"), vo = TestDb.Id("V");
-			foreach (string[] e in new[] { new[] { "#DEP-FUND", fund }, new[] { "#DEPRECIATION", depAc }, new[] { "#ASSETDIFFDR", diff } })
-				TestDb.Exec("INSERT INTO ElementAc (AcHeadId, ElementId, AcMastId) VALUES (@p0, @p1, @p2)", head, e[0], e[1]);
-
-			// The host's voucher DataSet: its Vomast row, and the posted tables as the database has them.
 			DataSet ds = new DataSet();
 			DataTable vomast = ds.Tables.Add("Vomast");
 			foreach (string c in new[] { "VoMastId", "VoTrTypeId", "AcMastId", "AcHeadId", "DrCrType" })
 				vomast.Columns.Add(c);
 			vomast.PrimaryKey = new[] { vomast.Columns[0] };
-			vomast.Rows.Add(vo, "TRIN", head, head, 1);
+			vomast.Rows.Add(vo, "TRIN", head, head, drCrType);
 			using (IDbConnection conn = new DataBase().GetConnection())
 				foreach (string name in new[] { "BillMast", "Voucher", "VoAssetDet", "VoAssetExtra" })
 				{
@@ -46,6 +40,18 @@ namespace Asset.Tests
 						if (c.DataType != typeof(string) && c.DataType != typeof(DateTime)) c.DefaultValue = 0;
 					ds.Tables.Add(t);
 				}
+			return ds;
+		}
+
+		[Fact]
+		public void VoucherAssetLinesAndTheirVoucherRowsArePreparedAndPosted()
+		{
+			string[] a = NewAsset("01/04/2023", 6000m, 4000m);
+			string head = a[0], sub = a[1], fund = TestDb.Id("A"), depAc = TestDb.Id("A"), diff = TestDb.Id("A"), vo = TestDb.Id("V");
+			foreach (string[] e in new[] { new[] { "#DEP-FUND", fund }, new[] { "#DEPRECIATION", depAc }, new[] { "#ASSETDIFFDR", diff } })
+				TestDb.Exec("INSERT INTO ElementAc (AcHeadId, ElementId, AcMastId) VALUES (@p0, @p1, @p2)", head, e[0], e[1]);
+
+			DataSet ds = VoucherDataSet(vo, head, 1);
 			string bill = TestDb.Id("B");
 			TestDb.Row(ds.Tables["BillMast"], "BillMastId", bill, "VcNo", 9, "Dt", new DateTime(2023, 4, 1), "LocId", TestDb.LocID);
 			TestDb.Row(ds.Tables["VoAssetExtra"], "VoAssetExtraId", TestDb.Id("E"), "VoMastId", vo, "AssetTrCode", "ATIN");
@@ -80,6 +86,23 @@ namespace Asset.Tests
 			Assert.Equal(sub, det.GetAllAssetItem("AssetItem.AcMastID = '" + sub + "'").Tables[0].Rows[1]["Account"]);
 			Assert.Equal(2, det.GetAssetItemByAcParentID(head, TestDb.LocID).Tables[0].Rows.Count);
 			Assert.Equal("9", det.GetAllreadyPostedVoAssetDet(head, "01/04/2023", "other", TestDb.LocID));
+		}
+
+		[Fact]
+		public void WithoutAVoAssetExtraRowTheFundGoesToItsSideAsAPositiveAmount()
+		{
+			// A write-back of 1,000 on a credit voucher: the fund is debited 1,000, the
+			// depreciation credited 1,000.
+			string[] a = NewAsset("01/04/2023", 6000m);
+			string vo = TestDb.Id("V");
+			DataSet ds = VoucherDataSet(vo, a[0], 2);
+			VoAssetDet det = new VoAssetDet();
+			det.voAssetDetChildRows.Add(new VoAssetDetChilds { voMastID = vo, acmastId = a[0], acHeadId = a[0],
+				acSubId = a[1], strAssetItemID = a[2], DepAmount = -1000m, FundAmount = -1000m, drcrType = 2 });
+			det.prepareAssetDet(ds, det, true);
+
+			Assert.Equal("0 0 0 1000 1000 0", Line(ds.Tables["VoAssetDet"].Rows[0], "Dr", "Cr", "DepDr", "DepCr", "FundDr", "FundCr"));
+			Assert.Equal(new[] { "1000 0", "0 1000" }, ds.Tables["Voucher"].Rows.Cast<DataRow>().Select(r => Line(r, "Dr", "Cr")));
 		}
 
 		[Fact]

@@ -137,5 +137,38 @@ namespace Asset.Tests
 			AssetEntries.Post(spent, 1, "31/03/2023", "DEP", 0, 0, 95000m);
 			Assert.Equal(0m, dep.calcDepreciationAmoutAsperUserRate(spent[1], spent[2], F, T, 40m, "x"));
 		}
+
+		[Fact]
+		public void AClassWithItsOwnRateTakesItsMethodFromItsGroup()
+		{
+			// Group "Plant" straight-line; class under it at 15% with no method of its own. F on
+			// 1,00,000 plus 20,000 added: 18,000 (a reducing balance would give less).
+			string[] a = AssetEntries.NewAsset(null, DepreciationMastersTests.NewDepGroup(15m, 15m), F, 100000m);
+			string plant = TestDb.Id("C");
+			TestDb.Exec("INSERT INTO AssetClass (AssetClassID, Type, Name, AssetDepMID) VALUES (@p0, 2, 'Plant', @p1)", plant, DepreciationMastersTests.NewDepMethod("F"));
+			TestDb.Exec("UPDATE AssetClass SET ParentId = @p0 WHERE AssetClassID = (SELECT AssetClassID FROM AcAsset WHERE AcMastId = @p1)", plant, a[1]);
+			AssetEntries.Post(a, 1, F, "APR", 100000m, 0);
+			AssetEntries.Post(a, 1, "01/10/2023", "AA", 20000m, 0);
+			Assert.Equal(18000m, new AssetDepreciation().calcActualDepreciationAmout(a[1], a[2], F, T, 0, "x"));
+		}
+
+		[Fact]
+		public void TheFundAlreadyChargedIsLeftOutOfHalfYearAndDailyReducingBalance()
+		{
+			AssetDepreciation dep = new AssetDepreciation();
+			// HY from 01/10/2024, after the half-year cut-off: only the second half, (3,00,000 -
+			// 45,000) * 15 * 6/1200 = 19,125.
+			string[] hy = AssetEntries.NewAsset(DepreciationMastersTests.NewDepMethod("R", "HY"), DepreciationMastersTests.NewDepGroup(15m, 15m), F, 300000m);
+			AssetEntries.Post(hy, 1, F, "APR", 300000m, 0);
+			AssetEntries.Post(hy, 1, T, "DEP", 0, 0, 45000m);
+			Assert.Equal(19125m, dep.calcActualDepreciationAmout(hy[1], hy[2], "01/10/2024", "31/03/2025", 0, "x"));
+
+			// Daily reducing balance on 6,50,000 - 1,82,356.16 = 4,67,643.84 at 20% for 364 days:
+			// 93,272.52.
+			string[] rb = AssetEntries.NewAsset(DepreciationMastersTests.NewDepMethod("R"), DepreciationMastersTests.NewDepGroup(20m, 20m), "01/04/2024", 650000m);
+			AssetEntries.Post(rb, 1, "01/04/2024", "APR", 650000m, 0);
+			AssetEntries.Post(rb, 1, "31/03/2025", "DEP", 0, 0, 182356.16m);
+			Assert.Equal(93272.52m, Math.Round(dep.calcActualDepreciationAmout(rb[1], rb[2], "01/04/2025", "31/03/2026", 0, "x"), 2));
+		}
 	}
 }
