@@ -49,8 +49,7 @@ namespace Asset
                 // exception is swallowed and reported as false.
                 BusinessRules.BusinessHelper.FillDeleteFlag(acAssetDS, "Acmast", "AcMastId");
                 AcAssetDB acAssetDB = new AcAssetDB();
-                acAssetDB.post(acAssetDS, EntryEnum.Delete);
-                return true;
+                return acAssetDB.post(acAssetDS, EntryEnum.Delete);
             }
             catch
             {

@@ -43,7 +43,7 @@ namespace Asset
                 BusinessHelper.FillDeleteFlag(acAssetGrpDS, "AssetMast", "AssetMastID");
                 Asset.DAL.AcAssetGrpDB myAssetDB = new Asset.DAL.AcAssetGrpDB();
                 isValidated = myAssetDB.post(acAssetGrpDS, EntryEnum.Delete);
-                return true;
+                return isValidated;
             }
             catch
             {

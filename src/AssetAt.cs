@@ -68,8 +68,7 @@ namespace Asset
 				{
 					BusinessRules.BusinessHelper.FillDeleteFlag(assetAtDS,"AssetAt","AssetAtID");
 					Asset.DAL.AssetAtDB assetAtDB = new Asset.DAL.AssetAtDB();
-					assetAtDB.post(assetAtDS,Common.EntryEnum.delete);
-					return true;
+					isValidated=assetAtDB.post(assetAtDS,Common.EntryEnum.delete);
 				}
 				return isValidated;
 			}

@@ -32,7 +32,7 @@ namespace Asset
             if (isValidated)
             {
                 Asset.DAL.AssetDepGrpDB myAssetDB = new Asset.DAL.AssetDepGrpDB();
-                myAssetDB.post(assetDepGrpDS, EntryEnum.Edit);
+                isValidated = myAssetDB.post(assetDepGrpDS, EntryEnum.Edit);
             }
             return isValidated;
         }

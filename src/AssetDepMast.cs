@@ -52,7 +52,7 @@ public class AssetDepMast{
 			{			
 				Asset.DAL.AssetDepMastDB assetDepMastDB = new Asset.DAL.AssetDepMastDB();
 
-				assetDepMastDB.post(assetDepMastDS,Common.EntryEnum.update);
+				isValidated=assetDepMastDB.post(assetDepMastDS,Common.EntryEnum.update);
 
 			}
 			return isValidated;

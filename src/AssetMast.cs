@@ -56,9 +56,7 @@ namespace Asset
 				AssetMastDB objAssetMastDB = new AssetMastDB();
 				
 				isValidated = objAssetMastDB.post(assetMastDS, EntryEnum.Delete);
-
-				// Returns true whenever no exception is thrown, whatever post reported.
-				return true;
+				return isValidated;
 			}
 			catch
 			{

@@ -132,7 +132,7 @@ namespace Asset
                 }
             if (isUpdateVoucher)
             {
-                DataRow myActiveVomastRow = myParaDS.Tables["Vomast"].Rows.Find(voAssetDet.voMastID);
+                DataRow myActiveVomastRow = myParaDS.Tables["Vomast"].Rows.Find(voMastID);
                 prepareVoAssetDetVoucher(myParaDS, myActiveVomastRow, false);
             }
         }
@@ -156,7 +156,7 @@ namespace Asset
             {
                 string strFilter = "";
 
-                strFilter = volterOY + " and  AcSubId = '" + (dtremRow["AcSubID"]).ToString() + "'";
+                strFilter = volterOY + (dtremRow["AcSubID"] == DBNull.Value ? " and AcSubId IS NULL" : " and  AcSubId = '" + (dtremRow["AcSubID"]).ToString() + "'");
 
                 DataRow[] foundDetRows = myParaDS.Tables["VoAssetDet"].Select(strFilter);
                 if (foundDetRows.Length > 0)
@@ -218,7 +218,7 @@ namespace Asset
                         currRemRow["AcMastId"] = intAcMastIdOY;
                         currRemRow["AcHeadId"] = intAcHeadIdOY;
                         currRemRow["AcSubId"] = intAcSubIdOY;
-                        decimal sumAmount = detCrSum + detDrSum;
+                        decimal sumAmount = Math.Abs(detCrSum - detDrSum);
                         if (drcrtype == 1)
                         {
                             if(detCrSum>detDrSum)
@@ -263,7 +263,7 @@ namespace Asset
                         currRemRow["AcMastId"] = intAcMastIdOY;
                         currRemRow["AcHeadId"] = intAcHeadIdOY;
                         currRemRow["AcSubId"] = intAcSubIdOY;
-                        decimal DepFund = detFundCrSum + detFundDrSum;
+                        decimal DepFund = Math.Abs(detFundCrSum - detFundDrSum);
                         if (drcrtype == 1)
                         {
                             if (detFundCrSum > detFundDrSum)
@@ -307,7 +307,7 @@ namespace Asset
                         currRemRow["AcMastId"] = intAcMastIdOY;
                         currRemRow["AcHeadId"] = intAcHeadIdOY;
                         currRemRow["AcSubId"] = intAcSubIdOY;
-                        decimal sumDep = detDepCrSum + detDepDrSum;
+                        decimal sumDep = Math.Abs(detDepCrSum - detDepDrSum);
                         if (drcrtype == 1)
                         {
                             if(detDepCrSum>detDepDrSum)

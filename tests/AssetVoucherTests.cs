@@ -106,6 +106,27 @@ namespace Asset.Tests
 		}
 
 		[Fact]
+		public void EachSideOfAnAccountIsNettedAndLinesWithoutASubAccountStay()
+		{
+			// A debit voucher prepared by another VoAssetDet: 6,000 in and 1,000 out on one account
+			// net to a 5,000 debit, the fund 500 - 200 to 300, the depreciation 500 - 200 to 300;
+			// a line with no sub-account still makes its own voucher row.
+			string[] a = NewAsset("01/04/2023", 6000m, 1000m);
+			string vo = TestDb.Id("V");
+			DataSet ds = VoucherDataSet(vo, a[0], 1);
+			VoAssetDet det = new VoAssetDet();
+			det.voAssetDetChildRows.Add(new VoAssetDetChilds { voMastID = vo, acmastId = a[0], acHeadId = a[0], acSubId = a[1],
+				strAssetItemID = a[2], amount = 6000m, DepAmount = 500m, FundAmount = 500m, drcrType = 1 });
+			det.voAssetDetChildRows.Add(new VoAssetDetChilds { voMastID = vo, acmastId = a[0], acHeadId = a[0], acSubId = a[1],
+				strAssetItemID = a[3], amount = -1000m, DepAmount = -200m, FundAmount = -200m, drcrType = 1 });
+			det.voAssetDetChildRows.Add(new VoAssetDetChilds { voMastID = vo, acmastId = a[0], acHeadId = a[0], strAssetItemID = a[2], amount = 2000m, drcrType = 1 });
+			new VoAssetDet().prepareAssetDet(ds, det, true);
+
+			Assert.Equal(new[] { a[1] + " 5000 0", a[1] + " 300 0", a[1] + " 0 300", " 2000 0" },
+				ds.Tables["Voucher"].Rows.Cast<DataRow>().Select(r => r["AcSubId"] + " " + Line(r, "Dr", "Cr")));
+		}
+
+		[Fact]
 		public void ReportsShowOpeningMovementsDepreciationAndValueAtEnd()
 		{
 			string[] a = NewAsset("01/04/2022", 100000m, 50000m);
@@ -134,6 +155,11 @@ namespace Asset.Tests
 			DataTable detail = q.getAssetItemDetailByAcMastID(a[1], "Dt <= '31/03/2024'").Tables[0];
 			Assert.Equal("100000 120000 0 0 21000", Line(detail.Select("AssetItemID = '" + a[2] + "'")[0], "PurAmount", "Addition", "SalesValue", "DisposeValue", "DepCurrent"));
 			Assert.Equal("50000 50000 30000 15000 5000", Line(detail.Select("AssetItemID = '" + a[3] + "'")[0], "PurAmount", "Addition", "SalesValue", "DisposeValue", "DepCurrent"));
+			// For the year: item 1 opens at 90,000 with 10,000 charged and ends at 99,000; item 2's
+			// balance moves by 45,000 out.
+			detail = q.getAssetItemDetailByAcMastID(a[1], year).Tables[0];
+			Assert.Equal("10000 90000 20000 21000 99000", Line(detail.Select("AssetItemID = '" + a[2] + "'")[0], "DepOpg", "WDValueOpg", "AcBal", "DepTotal", "ValueAtEnd"));
+			Assert.Equal("-45000 -45000", Line(items.Select("AssetItemID = '" + a[3] + "'")[0], "AcBal", "AssetDetBal"));
 
 			// 100,000 + 50,000 + 20,000 - 30,000 - 15,000 left on the account.
 			DataRow master = q.getAssetMasterData("AcSubSum.AcHeadId = " + head + " and AcSubSum.LocId = '" + TestDb.LocID + "'", "AcSubSum.Dt <= '31/03/2024'").Tables[0].Rows[0];

@@ -170,5 +170,17 @@ namespace Asset.Tests
 			AssetEntries.Post(rb, 1, "31/03/2025", "DEP", 0, 0, 182356.16m);
 			Assert.Equal(93272.52m, Math.Round(dep.calcActualDepreciationAmout(rb[1], rb[2], "01/04/2025", "31/03/2026", 0, "x"), 2));
 		}
+
+		[Fact]
+		public void TheChargeRunsFromTheLatestDepreciationInThePeriod()
+		{
+			// Charged up to 30/06/2023, then up to 30/09/2023: daily reducing balance from 30/09,
+			// on 1,00,000 less the 1,000 charged before it, at 10% for 183 days: 4,963.56.
+			string[] a = AssetEntries.NewAsset(DepreciationMastersTests.NewDepMethod("R"), DepreciationMastersTests.NewDepGroup(10m, 10m), F, 100000m);
+			AssetEntries.Post(a, 1, F, "APR", 100000m, 0);
+			AssetEntries.Post(a, 1, "30/06/2023", "DEP", 0, 0, 1000m);
+			AssetEntries.Post(a, 1, "30/09/2023", "DEP", 0, 0, 1000m);
+			Assert.Equal(4963.56m, Math.Round(new AssetDepreciation().calcActualDepreciationAmout(a[1], a[2], F, T, 0, "x"), 2));
+		}
 	}
 }

@@ -75,7 +75,7 @@ namespace Asset.DAL
             }
             finally
             {
-                tran.Dispose();
+                if (tran != null) { tran.Dispose(); }
             }
         }
         private Common.Model.Number replanceNewNo(DS.AcAssetDS acAssetDS, IDbTransaction tran, DataBase database)

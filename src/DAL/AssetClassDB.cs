@@ -40,7 +40,7 @@ namespace Asset.DAL
             }
             finally
             {
-                myTrans.Dispose();
+                if (myTrans != null) { myTrans.Dispose(); }
             }
         }
         #endregion

@@ -35,7 +35,7 @@ namespace Asset.DAL
             }
             finally
             {
-                tran.Dispose();
+                if (tran != null) { tran.Dispose(); }
             }
         }
 

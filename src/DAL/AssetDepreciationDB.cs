@@ -183,8 +183,8 @@ namespace Asset.DAL
 				string strSQL;
 
 
-				strSQL = " SELECT DepUpToDt from VoAssetDet where r = 0 and t = 0 and  AssetItemId = '" + sqlSafe(strAssetItemID) + "' and DepUpToDt >= '" + sqlSafe(strFDt) + "' and " +
-					" DepUpToDt <= '" + sqlSafe(strToDt) + "'"	;
+				strSQL = " SELECT TOP 1 DepUpToDt from VoAssetDet where r = 0 and t = 0 and  AssetItemId = '" + sqlSafe(strAssetItemID) + "' and DepUpToDt >= '" + sqlSafe(strFDt) + "' and " +
+					" DepUpToDt <= '" + sqlSafe(strToDt) + "' order by DepUpToDt desc"	;
 
 				object objRetVal=null;
 				using (IDbConnection myConnection = lobjDataBase.GetConnection())

@@ -46,7 +46,7 @@ namespace Asset.DAL
                               "sum(isnull(AssetCur.Addition, 0)) as Addition,  sum(isnull(AssetCur.DisposeValue,0)) as DisposeValue, "+
                               "sum(isnull(AssetCur.SalesValue, 0)) as SalesValue, sum(isnull(AssetCur.DepAmount,0)) as DepCurrent,  "+
                               "sum(isnull(AssetOpg.fundCr,0)-isnull(AssetOpg.fundDr,0))+sum(isnull(AssetCur.fundCr,0)-isnull(AssetCur.fundDr, 0)) as DepTotal,  "+
-                              "sum(isnull(AssetCur.PrCr,0)+isnull(AssetCur.PrDr,0)) as AcBal, sum(isnull(AssetCur.PrCr,0)+isnull(AssetCur.PrDr,0)) as AssetDetBal,  "+
+                              "sum(isnull(AssetCur.PrDr,0)-isnull(AssetCur.PrCr,0)) as AcBal, sum(isnull(AssetCur.PrDr,0)-isnull(AssetCur.PrCr,0)) as AssetDetBal,  "+
                               "sum(isnull(AssetOpg.prDr,0)-isnull(AssetOpg.prCr,0)-isnull(AssetOpg.fundCr,0)+isnull(AssetOpg.fundDr,0)) "+
                               "+ sum(isnull(AssetCur.prDr,0)-isnull(AssetCur.prCr,0)-isnull(AssetCur.fundCr,0)+isnull(AssetCur.fundDr,0)) as ValueAtEnd "+                              
                               "from AssetAll  Left join (select AssetItemId ,sum(isnull(prDr,0)) as PrDr,sum(isnull(prCr,0)) as PrCr,"+
@@ -94,16 +94,18 @@ namespace Asset.DAL
            string strNoLock = Settings.dbNoLockString;
            string strAcSubIDSafe = (strAcSubID ?? string.Empty).Replace("'", "''");
 
-           string strSelect = " Select AssetAll.AssetItemID, AssetAll.Account, AssetAll.Name, AssetAll.PurAmount, sum(AssetOpg.fundCr-AssetOpg.fundDr) as DepOpg, "+
-                              " sum(AssetOpg.prDr-AssetOpg.prCr-AssetOpg.fundCr+AssetOpg.fundDr) as WDValueOpg, sum(isnull(AssetCur.Addition, 0)) as Addition, "+ 
+           // The opening takes the account's entries before its first entry in the period, which
+           // are those before the period.
+           string strSelect = " Select AssetAll.AssetItemID, AssetAll.Account, AssetAll.Name, AssetAll.PurAmount, sum(isnull(AssetOpg.fundCr,0)-isnull(AssetOpg.fundDr,0)) as DepOpg, "+
+                              " sum(isnull(AssetOpg.prDr,0)-isnull(AssetOpg.prCr,0)-isnull(AssetOpg.fundCr,0)+isnull(AssetOpg.fundDr,0)) as WDValueOpg, sum(isnull(AssetCur.Addition, 0)) as Addition, "+ 
                               " sum(isnull(AssetCur.DisposeValue,0)) as DisposeValue, sum(isnull(AssetCur.SalesValue, 0)) as SalesValue, "+
-                              " sum(isnull(AssetCur.DepAmount,0)) as DepCurrent,  sum(AssetOpg.fundCr-AssetOpg.fundDr)+sum(AssetCur.fundCr-AssetCur.fundDr) "+
-                              " as DepTotal,  sum(AssetCur.PrCr+AssetCur.PrDr) as AcBal, sum(AssetCur.PrCr+AssetCur.PrDr) as AssetDetBal,  "+
-                              " sum(AssetOpg.prDr-AssetOpg.prCr-AssetOpg.fundCr+AssetOpg.fundDr) + "+
-                              " sum(AssetCur.prDr-AssetCur.prCr-AssetCur.fundCr+AssetCur.fundDr) as ValueAtEnd  from AssetAll "+
+                              " sum(isnull(AssetCur.DepAmount,0)) as DepCurrent,  sum(isnull(AssetOpg.fundCr,0)-isnull(AssetOpg.fundDr,0))+sum(isnull(AssetCur.fundCr,0)-isnull(AssetCur.fundDr,0)) "+
+                              " as DepTotal,  sum(isnull(AssetCur.PrDr,0)-isnull(AssetCur.PrCr,0)) as AcBal, sum(isnull(AssetCur.PrDr,0)-isnull(AssetCur.PrCr,0)) as AssetDetBal,  "+
+                              " sum(isnull(AssetOpg.prDr,0)-isnull(AssetOpg.prCr,0)-isnull(AssetOpg.fundCr,0)+isnull(AssetOpg.fundDr,0)) + "+
+                              " sum(isnull(AssetCur.prDr,0)-isnull(AssetCur.prCr,0)-isnull(AssetCur.fundCr,0)+isnull(AssetCur.fundDr,0)) as ValueAtEnd  from AssetAll "+
                               " Left join (select AssetItemId ,sum(isnull(prDr,0)) as PrDr,sum(isnull(prCr,0)) as PrCr,  sum(isnull(DepDr,0)-isnull(DepCr,0)) as DepAmount, "+ 
                               " sum(isnull(FundCr,0)) as FundCr ,sum(isnull(FundDr,0)) as FundDr "+
-                              " from assetTran where assetTran.AcSubID='"+strAcSubIDSafe+"' and "+strDateCondi+" group By AssetItemId ) as AssetOpg "+
+                              " from assetTran where assetTran.AcSubID='"+strAcSubIDSafe+"' and Dt < (select min(Dt) from assetTran where AcSubID='"+strAcSubIDSafe+"' and "+strDateCondi+") group By AssetItemId ) as AssetOpg "+
                               " on AssetAll.AssetItemId = AssetOpg.AssetItemId Left join (select AssetItemId, sum(isnull(prDr,0)) as PrDr,"+
                               " sum(isnull(prCr,0)) as PrCr,  sum(isnull(DepDr,0)-isnull(DepCr,0)) as DepAmount, sum(isnull(FundCr,0)) as FundCr ,"+
                               " sum(isnull(FundDr,0)) as FundDr,"+
