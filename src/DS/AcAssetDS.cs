@@ -122,9 +122,7 @@ namespace Asset.DS {
                 columnPhId, columnAddToParty, columnIsClosed, columnDrCr, columnPzero, columnBillMastId,
                 columnPinMastId, columnPanNo, columnNomastId, columnMobileCode;
             
-            // The handlers of the four row events below: n for AcMastRowChanging, o for
-            // AcMastRowChanged, p for AcMastRowDeleting and q for AcMastRowDeleted.
-            private AcMastRowChangeEventHandler n, o, p, q;
+            private AcMastRowChangeEventHandler AcMastRowChangingEvent, AcMastRowChangedEvent, AcMastRowDeletingEvent, AcMastRowDeletedEvent;
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public AcMastDataTable() {
@@ -333,32 +331,32 @@ namespace Asset.DS {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             protected override void OnRowChanged(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowChanged(e);
-                if ((this.o != null)) {
-                    this.o(this, new AcMastRowChangeEvent(((AcMastRow)(e.Row)), e.Action));
+                if ((this.AcMastRowChangedEvent != null)) {
+                    this.AcMastRowChangedEvent(this, new AcMastRowChangeEvent(((AcMastRow)(e.Row)), e.Action));
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             protected override void OnRowChanging(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowChanging(e);
-                if ((this.n != null)) {
-                    this.n(this, new AcMastRowChangeEvent(((AcMastRow)(e.Row)), e.Action));
+                if ((this.AcMastRowChangingEvent != null)) {
+                    this.AcMastRowChangingEvent(this, new AcMastRowChangeEvent(((AcMastRow)(e.Row)), e.Action));
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             protected override void OnRowDeleted(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowDeleted(e);
-                if ((this.q != null)) {
-                    this.q(this, new AcMastRowChangeEvent(((AcMastRow)(e.Row)), e.Action));
+                if ((this.AcMastRowDeletedEvent != null)) {
+                    this.AcMastRowDeletedEvent(this, new AcMastRowChangeEvent(((AcMastRow)(e.Row)), e.Action));
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             protected override void OnRowDeleting(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowDeleting(e);
-                if ((this.p != null)) {
-                    this.p(this, new AcMastRowChangeEvent(((AcMastRow)(e.Row)), e.Action));
+                if ((this.AcMastRowDeletingEvent != null)) {
+                    this.AcMastRowDeletingEvent(this, new AcMastRowChangeEvent(((AcMastRow)(e.Row)), e.Action));
                 }
             }
 
@@ -441,11 +439,11 @@ namespace Asset.DS {
                 add {
                     // Handlers added here are called before a row change is committed. An
                     // exception thrown by a handler stops the change.
-                    this.n += value;
+                    this.AcMastRowChangingEvent += value;
                 }
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
                 remove {
-                    this.n -= value;
+                    this.AcMastRowChangingEvent -= value;
                 }
             }
             
@@ -453,11 +451,11 @@ namespace Asset.DS {
             public event AcMastRowChangeEventHandler AcMastRowChanged {
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
                 add {
-                    this.o += value;
+                    this.AcMastRowChangedEvent += value;
                 }
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
                 remove {
-                    this.o -= value;
+                    this.AcMastRowChangedEvent -= value;
                 }
             }
             
@@ -467,11 +465,11 @@ namespace Asset.DS {
                 add {
                     // These handlers run before a row is deleted. Throwing from a handler prevents
                     // the delete.
-                    this.p += value;
+                    this.AcMastRowDeletingEvent += value;
                 }
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
                 remove {
-                    this.p -= value;
+                    this.AcMastRowDeletingEvent -= value;
                 }
             }
             
@@ -479,11 +477,11 @@ namespace Asset.DS {
             public event AcMastRowChangeEventHandler AcMastRowDeleted {
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
                 add {
-                    this.q += value;
+                    this.AcMastRowDeletedEvent += value;
                 }
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
                 remove {
-                    this.q -= value;
+                    this.AcMastRowDeletedEvent -= value;
                 }
             }
             
