@@ -81,8 +81,8 @@ namespace Asset
         {
             // Only the first AcMast row is used; an empty table throws here.
             DataRow acMastRow = acAssetDS.Tables["AcMast"].Rows[0];
-            // Every asset account is saved with Type 3, whatever the caller set.
-            acMastRow["Type"] = 3;
+            // Every asset account is saved with the Asset type, whatever the caller set.
+            acMastRow["Type"] = (int)AcMastType.Asset;
             BusinessRules.Account acBR = new BusinessRules.Account();
 
             // NomastId comes from parent, location and section, and must be set before the
