@@ -33,8 +33,8 @@ namespace Asset
 				isValidated=validate(assetAtDS,errorData,Common.EntryEnum.insert);
 				if (isValidated)
 				{
-					Asset.DAL.AssetAtDB assetPropDB =new Asset.DAL.AssetAtDB();	
-					isValidated=assetPropDB.post(assetAtDS,Common.EntryEnum.insert);
+					Asset.DAL.AssetAtDB assetAtDB =new Asset.DAL.AssetAtDB();	
+					isValidated=assetAtDB.post(assetAtDS,Common.EntryEnum.insert);
 				}
 				return isValidated;
 			}
@@ -120,7 +120,7 @@ namespace Asset
 			/// <param name="entry"></param>
 			private bool validate(Asset.DS.AssetAtDS assetAtDS, Common.ErrorData errorData, Common.EntryEnum entry)
 			{
-				bool temp =true;
+				bool valid =true;
 				string strAssetName;
 				string CleanAssetName;
 				string strLocID;
@@ -134,19 +134,19 @@ namespace Asset
 
 					if(strAssetName!=null && strAssetName!=string.Empty && strAssetName!=assetAtRow["AssetAtID"].ToString())
 					{
-						temp &= BusinessRules.BusinessHelper.logerror(string.Empty ,"Duplicate Asset At Name",errorData);
+						valid &= BusinessRules.BusinessHelper.logerror(string.Empty ,"Duplicate Asset At Name",errorData);
 					}
 				}
 				else if (entry == Common.EntryEnum.delete)
 				{
-					Asset.DAL.AssetAtDB asObj=new Asset.DAL.AssetAtDB();
-					strAssetName=asObj.getAssetItembyAssetAtId(Common.Utility.CleanString(assetAtRow["AssetAtID"].ToString()));
+					Asset.DAL.AssetAtDB assetAtDB=new Asset.DAL.AssetAtDB();
+					strAssetName=assetAtDB.getAssetItembyAssetAtId(Common.Utility.CleanString(assetAtRow["AssetAtID"].ToString()));
 					if(strAssetName!=null && strAssetName!=string.Empty)
 					{
-						temp &= BusinessRules.BusinessHelper.logerror(string.Empty ,"Asset Location Already Refered !",errorData);
+						valid &= BusinessRules.BusinessHelper.logerror(string.Empty ,"Asset Location Already Refered !",errorData);
 					}
 				}
-				return temp;
+				return valid;
 			}
 
 

@@ -91,7 +91,7 @@ public class AssetClass{
 		/// <returns>True if the validation is successful , else false.</returns>		
 		private bool validate(Asset.DS.AssetClassDS assetClassDS, Common.ErrorData errorData, Common.EntryEnum entry, string entityID)
 		{
-			bool temp = true;
+			bool valid = true;
 			DataRow assetClassRow=assetClassDS.Tables["AssetClass"].Rows[0];
 			if (entry == Common.EntryEnum.insert || entry == Common.EntryEnum.update)
 			{
@@ -99,7 +99,7 @@ public class AssetClass{
 				String assetClassID = getClassByName(Common.Utility.CleanString(assetClassRow["Name"].ToString()),strLocID);	
 				if(assetClassID!=null && assetClassID!=string.Empty && assetClassID!=assetClassRow["AssetClassID"].ToString())
 				{
-					temp &= BusinessRules.BusinessHelper.logerror(string.Empty ,"Duplicate Asset Class Name",errorData);
+					valid &= BusinessRules.BusinessHelper.logerror(string.Empty ,"Duplicate Asset Class Name",errorData);
 
 				}
 
@@ -116,7 +116,7 @@ public class AssetClass{
 
 					if(assetClassDS.Tables["AssetClassAc"].Rows.Count==0)
 					{
-						temp &= BusinessRules.BusinessHelper.logerror(string.Empty ,"Please select the account",errorData);
+						valid &= BusinessRules.BusinessHelper.logerror(string.Empty ,"Please select the account",errorData);
 					}
 
 		
@@ -130,7 +130,7 @@ public class AssetClass{
 								ht.Add(row["AcMastID"],null);
 							else
 							{
-								temp &= BusinessRules.BusinessHelper.logerror(string.Empty ,"Control A/c repeated, Please select unique account",errorData);
+								valid &= BusinessRules.BusinessHelper.logerror(string.Empty ,"Control A/c repeated, Please select unique account",errorData);
 							}
 						}
 					}
@@ -146,24 +146,24 @@ public class AssetClass{
 					bool isPresent=db.getAssetClassRowsByParentID(strCondi);
 					if(isPresent==true)
 					{
-						temp &= BusinessRules.BusinessHelper.logerror(string.Empty ,"Asset Group Can't be Deleted !" ,errorData);
+						valid &= BusinessRules.BusinessHelper.logerror(string.Empty ,"Asset Group Can't be Deleted !" ,errorData);
 					}
 				}
 				else // for asset class check the reference in AcAsset
 				{
 					
-					string switchID=assetClassRow["AssetClassID"].ToString();
+					string assetClassID=assetClassRow["AssetClassID"].ToString();
 					Asset.DAL.AssetClassDB db = new Asset.DAL.AssetClassDB();
-					object strAssetID=db.getAcAssetIdByAssetClassID(switchID);
+					object strAssetID=db.getAcAssetIdByAssetClassID(assetClassID);
 					if(strAssetID!=null && strAssetID.ToString()!=string.Empty)
 					{
-						temp &= BusinessRules.BusinessHelper.logerror(string.Empty ,"Asset Class Can't be Deleted !" ,errorData);
+						valid &= BusinessRules.BusinessHelper.logerror(string.Empty ,"Asset Class Can't be Deleted !" ,errorData);
 					}
 					
 				}
 
 			}
-			return temp;
+			return valid;
 		}
 		
 		/// <summary>
@@ -220,8 +220,8 @@ public class AssetClass{
 			/// <returns></returns>
 		public DataSet getGrpList(string strCond)
 		{
-			Asset.DAL.AssetClassDB atRuleDB = new Asset.DAL.AssetClassDB();
-			return atRuleDB.getGrpList(strCond);			
+			Asset.DAL.AssetClassDB assetClassDB = new Asset.DAL.AssetClassDB();
+			return assetClassDB.getGrpList(strCond);			
 		}
 
 		/// <summary>
@@ -278,8 +278,7 @@ public class AssetClass{
 		public DataSet getAssetDepMIDbyAssetClassid(string strAssetClassId)
 		{
 			Asset.DAL.AssetClassDB assetClassDB = new Asset.DAL.AssetClassDB();
-			DataSet ds=null;
-            ds=assetClassDB.getByID(strAssetClassId);
+			DataSet ds=assetClassDB.getByID(strAssetClassId);
 			if(ds.Tables[0].Rows[0]["AssetDepMID"].ToString()==string.Empty)
 			{
 				strAssetClassId=ds.Tables[0].Rows[0]["ParentId"].ToString();
@@ -292,8 +291,7 @@ public class AssetClass{
 		public DataSet getAssetDepGIDbyAssetClassid(string strAssetClassId)
 		{
 			Asset.DAL.AssetClassDB assetClassDB = new Asset.DAL.AssetClassDB();
-			DataSet ds=null;
-            ds=assetClassDB.getByID(strAssetClassId);
+			DataSet ds=assetClassDB.getByID(strAssetClassId);
 			if(ds.Tables[0].Rows[0]["AssetDepGID"].ToString()==string.Empty)
 			{
 				strAssetClassId=ds.Tables[0].Rows[0]["ParentId"].ToString();

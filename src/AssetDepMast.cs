@@ -136,7 +136,7 @@ public class AssetDepMast{
 		/// <returns>True if the validation is successful , else false.</returns>		
 		private bool validate(Asset.DS.AssetDepMastDS assetDepMastDS, Common.ErrorData errorData, Common.EntryEnum entry)
 		{
-			bool temp = true;
+			bool valid = true;
 			String strAssetDepMID ;	
 			DataRow assetDepMastRow=assetDepMastDS.Tables["AssetDepM"].Rows[0];
 			string condi="AssetDepM.AssetDepMID='"+assetDepMastRow["AssetDepMID"].ToString().Replace("'","''")+"'";
@@ -146,7 +146,7 @@ public class AssetDepMast{
 				
 				if(strAssetDepMID != null && strAssetDepMID!=string.Empty )
 				{
-					temp &=BusinessHelper.logerror(string.Empty, "Depreciation Method already exists !" ,errorData);
+					valid &=BusinessHelper.logerror(string.Empty, "Depreciation Method already exists !" ,errorData);
 				}			
 			}
             if (entry == Common.EntryEnum.insert || entry == Common.EntryEnum.update)
@@ -157,7 +157,7 @@ public class AssetDepMast{
 
 				if(strAssetDepMID!=null && strAssetDepMID!=string.Empty && strAssetDepMID!=assetDepMastRow["AssetDepMId"].ToString()) 
 				{
-					temp &=BusinessHelper.logerror(string.Empty ,"Duplicate Dep Method Name",errorData);
+					valid &=BusinessHelper.logerror(string.Empty ,"Duplicate Dep Method Name",errorData);
 				}
 			}
 			else if (entry == Common.EntryEnum.delete)
@@ -167,10 +167,10 @@ public class AssetDepMast{
 				bool isPresent=db.getAssetClassRowsByParentID(strCondi);
 				if(isPresent==true)
 				{
-					temp &= BusinessHelper.logerror(string.Empty ,"Depreciation Group Can't be Deleted !" ,errorData);
+					valid &= BusinessHelper.logerror(string.Empty ,"Depreciation Group Can't be Deleted !" ,errorData);
 				}
 			}
-			return temp;
+			return valid;
 		}
 		#endregion
 
@@ -208,8 +208,8 @@ public class AssetDepMast{
 		/// <returns></returns>
 		public string getDepMCodeByDepMCode(string condi)
 		{
-			 Asset.DAL.AssetDepMastDB asserDM = new Asset.DAL.AssetDepMastDB();
-			 return asserDM.getDepCodeByDepMCode(condi);			
+			 Asset.DAL.AssetDepMastDB assetDepMastDB = new Asset.DAL.AssetDepMastDB();
+			 return assetDepMastDB.getDepCodeByDepMCode(condi);			
 		}
 
 		/// <summary>
@@ -219,8 +219,8 @@ public class AssetDepMast{
 		/// <returns></returns>
 		public DataSet getAssetDepMethodList(string condi)
 		{
-			 Asset.DAL.AssetDepMastDB assetDM = new Asset.DAL.AssetDepMastDB();
-			 return assetDM.getAssetDepMethodList(condi);			
+			 Asset.DAL.AssetDepMastDB assetDepMastDB = new Asset.DAL.AssetDepMastDB();
+			 return assetDepMastDB.getAssetDepMethodList(condi);			
 		}
 
 		/// <summary>

@@ -114,18 +114,18 @@ namespace Asset
 			masterRow["LinkSub"] = objAcParent.linksub;
 			masterRow["Inveffect"] = objAcParent.inveffect;
 
-			DataRow addRow = assetMastDS.Tables["AcAsset"].Rows[0];
+			DataRow acAssetRow = assetMastDS.Tables["AcAsset"].Rows[0];
 
 			AssetClass objAssetClass = new AssetClass();
-			DataSet dssAssetClass = objAssetClass.getByID(addRow["AssetClassID"].ToString());
+			DataSet dsAssetClass = objAssetClass.getByID(acAssetRow["AssetClassID"].ToString());
 			object oNoMastID  = null;
 			// Item fields are filled only when the asset class is found; the numbering master is
 			// taken from the class's parent, which must also exist.
-			if(dssAssetClass!=null && dssAssetClass.Tables[0].Rows.Count>0)
+			if(dsAssetClass!=null && dsAssetClass.Tables[0].Rows.Count>0)
 			{
-				string parentid = dssAssetClass.Tables[0].Rows[0]["ParentId"].ToString();
-				dssAssetClass = objAssetClass.getByID(parentid);
-				oNoMastID = dssAssetClass.Tables[0].Rows[0]["AstDistNoMastId"];
+				string parentid = dsAssetClass.Tables[0].Rows[0]["ParentId"].ToString();
+				dsAssetClass = objAssetClass.getByID(parentid);
+				oNoMastID = dsAssetClass.Tables[0].Rows[0]["AstDistNoMastId"];
 
 				Common.Model.Number objItemNumber = objNomast.getNoConfig(oNoMastID.ToString(), acOpenDt);
 				ConfigMast objConfigMast = new ConfigMast();
@@ -138,33 +138,32 @@ namespace Asset
 						rmItem.Delete();
 				}
 				
-				foreach(DataRow addItemRow in assetMastDS.Tables["AssetItem"].Rows)
+				foreach(DataRow assetItemRow in assetMastDS.Tables["AssetItem"].Rows)
 				{
 					// Skips rows deleted just above, whose fields can no longer be written.
-					if(addItemRow.RowState==DataRowState.Deleted || addItemRow.RowState==DataRowState.Detached)
+					if(assetItemRow.RowState==DataRowState.Deleted || assetItemRow.RowState==DataRowState.Detached)
 						continue;
 					// A missing or zero vcno defaults to "1".
-					addItemRow["vcno"] = (addItemRow["vcno"]==DBNull.Value || addItemRow["vcno"].ToString()=="0")?"1":addItemRow["vcno"].ToString();
-					addItemRow["NoMastID"] = oNoMastID;
-					addItemRow["noEntryType"] = objItemNumber.noEntryType;
-					if(addItemRow["Amount"]==null || addItemRow["Amount"]==DBNull.Value)
-						addItemRow["Amount"]=0;
+					assetItemRow["vcno"] = (assetItemRow["vcno"]==DBNull.Value || assetItemRow["vcno"].ToString()=="0")?"1":assetItemRow["vcno"].ToString();
+					assetItemRow["NoMastID"] = oNoMastID;
+					assetItemRow["noEntryType"] = objItemNumber.noEntryType;
+					if(assetItemRow["Amount"]==null || assetItemRow["Amount"]==DBNull.Value)
+						assetItemRow["Amount"]=0;
 					
 					// Positive amounts go to dr and others to Cr as a positive figure: 500 gives
 					// dr 500, Cr 0; -200 gives Cr 200, dr 0; 0 gives Cr 0, dr 0.
-					if(decimal.Parse(addItemRow["Amount"].ToString())>0)
+					if(decimal.Parse(assetItemRow["Amount"].ToString())>0)
 					{
-						addItemRow["dr"]=addItemRow["Amount"];
-						addItemRow["Cr"]=0;
+						assetItemRow["dr"]=assetItemRow["Amount"];
+						assetItemRow["Cr"]=0;
 					}
 					else
 					{
-						addItemRow["Cr"]=decimal.Parse(addItemRow["Amount"].ToString())*-1;
-						addItemRow["dr"]=0;
+						assetItemRow["Cr"]=decimal.Parse(assetItemRow["Amount"].ToString())*-1;
+						assetItemRow["dr"]=0;
 					}
 				}
 			}
-			return;
 		}		
 
 		private bool validate(AssetMastDS assetMastDS, ErrorData errorData, EntryEnum entry)
@@ -206,13 +205,13 @@ namespace Asset
 		}
 		public DataSet getAssetGroups()
 		{
-			AssetMastDB ObjAsset = new AssetMastDB();
-			return ObjAsset.getAssetGroups();
+			AssetMastDB objAssetMastDB = new AssetMastDB();
+			return objAssetMastDB.getAssetGroups();
 		}
 		public string getAssetMastIdByName(string paraName)
 		{
-			AssetMastDB ObjAsset = new AssetMastDB();
-			return ObjAsset.getAssetMastIdByName(paraName);
+			AssetMastDB objAssetMastDB = new AssetMastDB();
+			return objAssetMastDB.getAssetMastIdByName(paraName);
 
 		}
 		public DataSet getAssetMastListByCondi(string paraCondiString)
@@ -265,8 +264,7 @@ namespace Asset
 		public int getAssetConfigidByID()
 		{
 			ConfigMast cfgConfMaster = new ConfigMast();
-			int confInt = (int)cfgConfMaster.getConfigNByID("#CM409");
-			return confInt;
+			return (int)cfgConfMaster.getConfigNByID("#CM409");
 		}
 		public string getAssetDeliDateByAcMastID(string strAcMastId) 
 		{

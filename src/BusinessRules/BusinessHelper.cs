@@ -10,7 +10,7 @@ namespace BusinessRules
 	/// </summary>
 	public class BusinessHelper
 	{
-		/// <summary>Adds the message to the error data and returns false, so callers can write temp &amp;= logerror(...).</summary>
+		/// <summary>Adds the message to the error data and returns false, so callers can write valid &amp;= logerror(...).</summary>
 		public static bool logerror(string field, string message, ErrorData errorData)
 		{
 			errorData.Add(field, message);
