@@ -164,17 +164,17 @@ namespace Asset.DAL
 
             IDbConnection conn = dataBase.GetConnection();
 
-            DataSet agDS;
+            DataSet ds;
             try
             {
-                agDS = dataBase.ExecuteDataset(conn, CommandType.Text, queryString);
+                ds = dataBase.ExecuteDataset(conn, CommandType.Text, queryString);
             }
             finally
             {
                 if (conn != null)
                     conn.Dispose();
             }
-            return agDS;
+            return ds;
         }
 
         private string getAcmastIDByAccountNo(string acParentId, string accountNo, IDbTransaction tran, DataBase dataBase)

@@ -13,7 +13,7 @@ namespace Asset.DAL
     /// </summary>
     public class AssetClassDB
     {
-        #region ch
+        #region "POST THE VALUE"
 
         public bool post(Asset.DS.AssetClassDS assetClassDS, EntryEnum entry)
         {
@@ -45,7 +45,7 @@ namespace Asset.DAL
         }
         #endregion
 
-        #region fi
+        #region "FILL BY ID"
         public void fillByID(Asset.DS.AssetClassDS assetClassDS, string assetClassID)
         {
             DataBase db = new DataBase();
@@ -56,7 +56,7 @@ namespace Asset.DAL
         }
         #endregion
 
-        #region ge
+        #region "GET"
 
         private static string escapeSql(string value)
         {

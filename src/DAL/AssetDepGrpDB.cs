@@ -23,7 +23,7 @@ namespace Asset.DAL
 
                     database.prepareDsForUpdation(assetDepGrpDS, "AssetDepG", entry);
                     database.TrackUpdate(assetDepGrpDS, entry, tran, "AssetDepG", "AssetDepGId");
-                    database.UpdateDataset((DataSet)assetDepGrpDS, entry, tran);
+                    database.UpdateDataset(assetDepGrpDS, entry, tran);
 
                     tran.Commit();
                     return true;

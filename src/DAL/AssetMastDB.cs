@@ -21,8 +21,6 @@ namespace Asset.DAL
                     tran = conn.BeginTransaction(IsolationLevel.ReadCommitted);
                     DataAccess.NomastDB nomastDB = new DataAccess.NomastDB();
 
-                    BusinessRules.ConfigMast configMast = new BusinessRules.ConfigMast();
-
                     if (entry == EntryEnum.Add)
                     {
                         if(assetMastDS.Tables["Acmast"].Rows[0]["isfromCenter"].ToString()=="1")
@@ -40,7 +38,7 @@ namespace Asset.DAL
                         }
                         else
                         {
-                            Common.Model.Number Num = replanceNewNo(assetMastDS, tran, database);
+                            replanceNewNo(assetMastDS, tran, database);
                         }
                     }                     
                     
@@ -512,7 +510,7 @@ namespace Asset.DAL
 
         public DataSet GetAssetItemByAcParentID(string strAcMastID, string strLocID)
         {
-            string abc = " SELECT  AssetItem.AssetItemID, AssetItem.AcMastID, AssetItem.DistNo,AssetItem.Dr,AssetItem.Cr, AssetItem.Amount, AssetItem.Opbal,AssetItem.OpFundBal, assetItem.AssetAtId FROM AssetItem INNER JOIN AcSub  ON AssetItem.AcMastID = AcSub.AcMastId and AssetItem.r = 0 and AssetItem.t = 0  WHERE AcSub.acparentid ='" + escapeSql(strAcMastID) + "' and AcSub.Locid ='" + escapeSql(strLocID) + "' Order by AssetItem.AcMastID";
+            string strSql = " SELECT  AssetItem.AssetItemID, AssetItem.AcMastID, AssetItem.DistNo,AssetItem.Dr,AssetItem.Cr, AssetItem.Amount, AssetItem.Opbal,AssetItem.OpFundBal, assetItem.AssetAtId FROM AssetItem INNER JOIN AcSub  ON AssetItem.AcMastID = AcSub.AcMastId and AssetItem.r = 0 and AssetItem.t = 0  WHERE AcSub.acparentid ='" + escapeSql(strAcMastID) + "' and AcSub.Locid ='" + escapeSql(strLocID) + "' Order by AssetItem.AcMastID";
 
             DataSet ds;
             DataAccess.DataBase database = new DataAccess.DataBase();
@@ -520,7 +518,7 @@ namespace Asset.DAL
             
             try
             {
-                ds = database.ExecuteDataset(conn, CommandType.Text, abc);
+                ds = database.ExecuteDataset(conn, CommandType.Text, strSql);
             }
             finally
             {
