@@ -139,24 +139,24 @@ namespace Asset
 
         private void prepareVoAssetDetVoucher(DataSet myParaDS, DataRow myActiveVomastRow, bool excludeZeroAmount)
         {
-            object intVomastID = myActiveVomastRow["VoMastId"];
-            object intVoTypeID = myActiveVomastRow["VoTrTypeId"];
+            object objVoMastID = myActiveVomastRow["VoMastId"];
+            object objVoTrTypeID = myActiveVomastRow["VoTrTypeId"];
 
-            removeVoucherRows(myParaDS.Tables["Voucher"], intVomastID.ToString());
+            removeVoucherRows(myParaDS.Tables["Voucher"], objVoMastID.ToString());
 
-            string volterOY = "VoMastId ='" + intVomastID + "' AND AssetItemID IS NOT NULL";
+            string strVoMastFilter = "VoMastId ='" + objVoMastID + "' AND AssetItemID IS NOT NULL";
             if (excludeZeroAmount)
-                volterOY += " AND (Cr <> 0 Or Dr <> 0)";
+                strVoMastFilter += " AND (Cr <> 0 Or Dr <> 0)";
 
             DataView dataview = myParaDS.Tables["VoAssetDet"].DefaultView;
-            DataTable dtOemsProjectTaskDs;
-            dtOemsProjectTaskDs = dataview.ToTable(true, "ACSubID");
+            DataTable dtAcSub;
+            dtAcSub = dataview.ToTable(true, "ACSubID");
 
-            foreach (DataRow dtremRow in dtOemsProjectTaskDs.Rows)
+            foreach (DataRow drAcSub in dtAcSub.Rows)
             {
                 string strFilter = "";
 
-                strFilter = volterOY + (dtremRow["AcSubID"] == DBNull.Value ? " and AcSubId IS NULL" : " and  AcSubId = '" + (dtremRow["AcSubID"]).ToString() + "'");
+                strFilter = strVoMastFilter + (drAcSub["AcSubID"] == DBNull.Value ? " and AcSubId IS NULL" : " and  AcSubId = '" + (drAcSub["AcSubID"]).ToString() + "'");
 
                 DataRow[] foundDetRows = myParaDS.Tables["VoAssetDet"].Select(strFilter);
                 if (foundDetRows.Length > 0)
@@ -192,32 +192,32 @@ namespace Asset
                         }
                     }
 
-                    DataRow drOYVoMasDr = myParaDS.Tables["Vomast"].Rows[0];
+                    DataRow drVoMast = myParaDS.Tables["Vomast"].Rows[0];
 
-                    DataRow []drOYVoMasDr2 = myParaDS.Tables["Vomast"].Select("VoMastId ='" + intVomastID + "'");
+                    DataRow []drVoMastRows = myParaDS.Tables["Vomast"].Select("VoMastId ='" + objVoMastID + "'");
                     
-                    if(drOYVoMasDr2.Length>0)
+                    if(drVoMastRows.Length>0)
                     {
-                        drOYVoMasDr = drOYVoMasDr2[0];
+                        drVoMast = drVoMastRows[0];
                     }
                   
 
-                    object intAcMastIdOY = drOYVoMasDr["AcMastID"];
-                    object intAcHeadIdOY = drOYVoMasDr["AcHeadID"];
-                    object intAcSubIdOY = dtremRow["AcSubID"];
+                    object objAcMastID = drVoMast["AcMastID"];
+                    object objAcHeadID = drVoMast["AcHeadID"];
+                    object objAcSubID = drAcSub["AcSubID"];
 
 
                     if (detDrSum != 0 || detCrSum != 0)
                     {
-                        DataRow currRemRow = myParaDS.Tables["Voucher"].NewRow();
-                        currRemRow["VoucherId"] = BusinessHelper.NewPrimaryID("Voucher");
-                        myParaDS.Tables["Voucher"].Rows.Add(currRemRow);
+                        DataRow voucherRow = myParaDS.Tables["Voucher"].NewRow();
+                        voucherRow["VoucherId"] = BusinessHelper.NewPrimaryID("Voucher");
+                        myParaDS.Tables["Voucher"].Rows.Add(voucherRow);
 
-                        currRemRow["VoMastId"] = intVomastID;
-                        currRemRow["VoTrTypeId"] = intVoTypeID;
-                        currRemRow["AcMastId"] = intAcMastIdOY;
-                        currRemRow["AcHeadId"] = intAcHeadIdOY;
-                        currRemRow["AcSubId"] = intAcSubIdOY;
+                        voucherRow["VoMastId"] = objVoMastID;
+                        voucherRow["VoTrTypeId"] = objVoTrTypeID;
+                        voucherRow["AcMastId"] = objAcMastID;
+                        voucherRow["AcHeadId"] = objAcHeadID;
+                        voucherRow["AcSubId"] = objAcSubID;
                         decimal sumAmount = Math.Abs(detCrSum - detDrSum);
                         if (drcrtype == 1)
                         {
@@ -225,8 +225,8 @@ namespace Asset
                             {
                                 sumAmount*=-1;
                             }
-                            currRemRow["Dr"] = sumAmount > 0 ? Math.Abs(sumAmount) : 0;
-                            currRemRow["Cr"] = sumAmount < 0 ? Math.Abs(sumAmount) : 0;
+                            voucherRow["Dr"] = sumAmount > 0 ? Math.Abs(sumAmount) : 0;
+                            voucherRow["Cr"] = sumAmount < 0 ? Math.Abs(sumAmount) : 0;
                         }
                         else
                         {
@@ -234,35 +234,35 @@ namespace Asset
                             {
                                 sumAmount*=-1;
                             }
-                            currRemRow["Dr"] = sumAmount < 0 ? Math.Abs(sumAmount) : 0;
-                            currRemRow["Cr"] = sumAmount > 0 ? Math.Abs(sumAmount) : 0;
+                            voucherRow["Dr"] = sumAmount < 0 ? Math.Abs(sumAmount) : 0;
+                            voucherRow["Cr"] = sumAmount > 0 ? Math.Abs(sumAmount) : 0;
                         }
-                        if (decimal.Parse(currRemRow["Dr"].ToString()) != 0)
+                        if (decimal.Parse(voucherRow["Dr"].ToString()) != 0)
                         {
-                            currRemRow["PrefixId"] = "#BY";
+                            voucherRow["PrefixId"] = "#BY";
                         }
-                        else if (decimal.Parse(currRemRow["Cr"].ToString()) != 0)
+                        else if (decimal.Parse(voucherRow["Cr"].ToString()) != 0)
                         {
-                            currRemRow["PrefixId"] = "#TO";
+                            voucherRow["PrefixId"] = "#TO";
                         }
                         else
                         {
-                            currRemRow["PrefixId"] = DBNull.Value;
+                            voucherRow["PrefixId"] = DBNull.Value;
                         }
                     }
                     BusinessRules.Element elem = new BusinessRules.Element();
 
                     if (detFundDrSum != 0 || detFundCrSum != 0)
                     {
-                        DataRow currRemRow = myParaDS.Tables["Voucher"].NewRow();
-                        currRemRow["VoucherId"] = BusinessHelper.NewPrimaryID("Voucher");
-                        myParaDS.Tables["Voucher"].Rows.Add(currRemRow);
-                        intAcMastIdOY = elem.getElementAccount(drOYVoMasDr["AcHeadId"].ToString(), "#DEP-FUND");
-                        currRemRow["VoMastId"] = intVomastID;
-                        currRemRow["VoTrTypeId"] = intVoTypeID;
-                        currRemRow["AcMastId"] = intAcMastIdOY;
-                        currRemRow["AcHeadId"] = intAcHeadIdOY;
-                        currRemRow["AcSubId"] = intAcSubIdOY;
+                        DataRow voucherRow = myParaDS.Tables["Voucher"].NewRow();
+                        voucherRow["VoucherId"] = BusinessHelper.NewPrimaryID("Voucher");
+                        myParaDS.Tables["Voucher"].Rows.Add(voucherRow);
+                        objAcMastID = elem.getElementAccount(drVoMast["AcHeadId"].ToString(), "#DEP-FUND");
+                        voucherRow["VoMastId"] = objVoMastID;
+                        voucherRow["VoTrTypeId"] = objVoTrTypeID;
+                        voucherRow["AcMastId"] = objAcMastID;
+                        voucherRow["AcHeadId"] = objAcHeadID;
+                        voucherRow["AcSubId"] = objAcSubID;
                         decimal DepFund = Math.Abs(detFundCrSum - detFundDrSum);
                         if (drcrtype == 1)
                         {
@@ -270,8 +270,8 @@ namespace Asset
                             {
                                 DepFund *= -1;
                             }
-                            currRemRow["Dr"] = DepFund > 0 ? Math.Abs(DepFund) : 0;
-                            currRemRow["Cr"] = DepFund < 0 ? Math.Abs(DepFund) : 0;
+                            voucherRow["Dr"] = DepFund > 0 ? Math.Abs(DepFund) : 0;
+                            voucherRow["Cr"] = DepFund < 0 ? Math.Abs(DepFund) : 0;
                         }
                         else
                         {
@@ -279,34 +279,34 @@ namespace Asset
                             {
                                 DepFund *= -1;
                             }
-                            currRemRow["Dr"] = DepFund < 0 ? Math.Abs(DepFund) : 0;
-                            currRemRow["Cr"] = DepFund > 0 ? Math.Abs(DepFund) : 0;
+                            voucherRow["Dr"] = DepFund < 0 ? Math.Abs(DepFund) : 0;
+                            voucherRow["Cr"] = DepFund > 0 ? Math.Abs(DepFund) : 0;
                         }
-                        if (decimal.Parse(currRemRow["Dr"].ToString()) != 0)
+                        if (decimal.Parse(voucherRow["Dr"].ToString()) != 0)
                         {
-                            currRemRow["PrefixId"] = "#BY";
+                            voucherRow["PrefixId"] = "#BY";
                         }
-                        else if (decimal.Parse(currRemRow["Cr"].ToString()) != 0)
+                        else if (decimal.Parse(voucherRow["Cr"].ToString()) != 0)
                         {
-                            currRemRow["PrefixId"] = "#TO";
+                            voucherRow["PrefixId"] = "#TO";
                         }
                         else
                         {
-                            currRemRow["PrefixId"] = DBNull.Value;
+                            voucherRow["PrefixId"] = DBNull.Value;
                         }
                     }
 
                      if (detDepDrSum != 0 || detDepCrSum != 0)
                     {
-                        DataRow currRemRow = myParaDS.Tables["Voucher"].NewRow();
-                        currRemRow["VoucherId"] = BusinessHelper.NewPrimaryID("Voucher");
-                        myParaDS.Tables["Voucher"].Rows.Add(currRemRow);
-                        intAcMastIdOY = elem.getElementAccount(drOYVoMasDr["AcHeadId"].ToString(), "#DEPRECIATION");
-                        currRemRow["VoMastId"] = intVomastID;
-                        currRemRow["VoTrTypeId"] = intVoTypeID;
-                        currRemRow["AcMastId"] = intAcMastIdOY;
-                        currRemRow["AcHeadId"] = intAcHeadIdOY;
-                        currRemRow["AcSubId"] = intAcSubIdOY;
+                        DataRow voucherRow = myParaDS.Tables["Voucher"].NewRow();
+                        voucherRow["VoucherId"] = BusinessHelper.NewPrimaryID("Voucher");
+                        myParaDS.Tables["Voucher"].Rows.Add(voucherRow);
+                        objAcMastID = elem.getElementAccount(drVoMast["AcHeadId"].ToString(), "#DEPRECIATION");
+                        voucherRow["VoMastId"] = objVoMastID;
+                        voucherRow["VoTrTypeId"] = objVoTrTypeID;
+                        voucherRow["AcMastId"] = objAcMastID;
+                        voucherRow["AcHeadId"] = objAcHeadID;
+                        voucherRow["AcSubId"] = objAcSubID;
                         decimal sumDep = Math.Abs(detDepCrSum - detDepDrSum);
                         if (drcrtype == 1)
                         {
@@ -315,8 +315,8 @@ namespace Asset
                                 sumDep*=-1;
                             }
                            
-                            currRemRow["Dr"] = sumDep > 0 ? Math.Abs(sumDep) : 0;
-                            currRemRow["Cr"] = sumDep < 0 ? Math.Abs(sumDep) : 0;
+                            voucherRow["Dr"] = sumDep > 0 ? Math.Abs(sumDep) : 0;
+                            voucherRow["Cr"] = sumDep < 0 ? Math.Abs(sumDep) : 0;
                         }
                         else
                         {
@@ -325,57 +325,57 @@ namespace Asset
                                 sumDep*=-1;
 
                             }
-                            currRemRow["Dr"] = sumDep < 0 ? Math.Abs(sumDep) : 0;
-                            currRemRow["Cr"] = sumDep > 0 ? Math.Abs(sumDep) : 0;
+                            voucherRow["Dr"] = sumDep < 0 ? Math.Abs(sumDep) : 0;
+                            voucherRow["Cr"] = sumDep > 0 ? Math.Abs(sumDep) : 0;
                         }
-                        if (decimal.Parse(currRemRow["Dr"].ToString()) != 0)
+                        if (decimal.Parse(voucherRow["Dr"].ToString()) != 0)
                         {
-                            currRemRow["PrefixId"] = "#BY";
+                            voucherRow["PrefixId"] = "#BY";
                         }
-                        else if (decimal.Parse(currRemRow["Cr"].ToString()) != 0)
+                        else if (decimal.Parse(voucherRow["Cr"].ToString()) != 0)
                         {
-                            currRemRow["PrefixId"] = "#TO";
+                            voucherRow["PrefixId"] = "#TO";
                         }
                         else
                         {
-                            currRemRow["PrefixId"] = DBNull.Value;
+                            voucherRow["PrefixId"] = DBNull.Value;
                         }
                     }
                     if (detAmountSum != 0)
                     {
-                        DataRow currRemRow = myParaDS.Tables["Voucher"].NewRow();
-                        currRemRow["VoucherId"] = BusinessHelper.NewPrimaryID("Voucher");
-                        myParaDS.Tables["Voucher"].Rows.Add(currRemRow);
+                        DataRow voucherRow = myParaDS.Tables["Voucher"].NewRow();
+                        voucherRow["VoucherId"] = BusinessHelper.NewPrimaryID("Voucher");
+                        myParaDS.Tables["Voucher"].Rows.Add(voucherRow);
                         if (detAmountSum < 0)
-                            intAcMastIdOY = elem.getElementAccount(drOYVoMasDr["AcMastId"].ToString(), "#ASSETDIFFDR");
+                            objAcMastID = elem.getElementAccount(drVoMast["AcMastId"].ToString(), "#ASSETDIFFDR");
                         else
-                            intAcMastIdOY = elem.getElementAccount(drOYVoMasDr["AcMastId"].ToString(), "#ASSETDIFFCR");
-                        currRemRow["VoMastId"] = intVomastID;
-                        currRemRow["VoTrTypeId"] = intVoTypeID;
-                        currRemRow["AcMastId"] = intAcMastIdOY;
-                        currRemRow["AcHeadId"] = intAcHeadIdOY;
-                        currRemRow["AcSubId"] = intAcSubIdOY;
+                            objAcMastID = elem.getElementAccount(drVoMast["AcMastId"].ToString(), "#ASSETDIFFCR");
+                        voucherRow["VoMastId"] = objVoMastID;
+                        voucherRow["VoTrTypeId"] = objVoTrTypeID;
+                        voucherRow["AcMastId"] = objAcMastID;
+                        voucherRow["AcHeadId"] = objAcHeadID;
+                        voucherRow["AcSubId"] = objAcSubID;
                         if (drcrtype == 1)
                         {
-                            currRemRow["Dr"] = detAmountSum > 0 ? Math.Abs(detAmountSum) : 0;
-                            currRemRow["Cr"] = detAmountSum < 0 ? Math.Abs(detAmountSum) : 0;
+                            voucherRow["Dr"] = detAmountSum > 0 ? Math.Abs(detAmountSum) : 0;
+                            voucherRow["Cr"] = detAmountSum < 0 ? Math.Abs(detAmountSum) : 0;
                         }
                         else
                         {
-                            currRemRow["Cr"] = detAmountSum > 0 ? Math.Abs(detAmountSum) : 0;
-                            currRemRow["Dr"] = detAmountSum < 0 ? Math.Abs(detAmountSum) : 0;
+                            voucherRow["Cr"] = detAmountSum > 0 ? Math.Abs(detAmountSum) : 0;
+                            voucherRow["Dr"] = detAmountSum < 0 ? Math.Abs(detAmountSum) : 0;
                         }
-                        if (decimal.Parse(currRemRow["Dr"].ToString()) != 0)
+                        if (decimal.Parse(voucherRow["Dr"].ToString()) != 0)
                         {
-                            currRemRow["PrefixId"] = "#BY";
+                            voucherRow["PrefixId"] = "#BY";
                         }
-                        else if (decimal.Parse(currRemRow["Cr"].ToString()) != 0)
+                        else if (decimal.Parse(voucherRow["Cr"].ToString()) != 0)
                         {
-                            currRemRow["PrefixId"] = "#TO";
+                            voucherRow["PrefixId"] = "#TO";
                         }
                         else
                         {
-                            currRemRow["PrefixId"] = DBNull.Value;
+                            voucherRow["PrefixId"] = DBNull.Value;
                         }
                     }
                 }
@@ -405,14 +405,14 @@ namespace Asset
 
        public decimal getBookValueByAssetItemID(string strAssetItemID, string strDt)
        {
-            AssetDepreciationDB assetClassDB = new AssetDepreciationDB();
-           return assetClassDB.getClAssetItemBal(strAssetItemID, strDt);
+            AssetDepreciationDB assetDepreciationDB = new AssetDepreciationDB();
+           return assetDepreciationDB.getClAssetItemBal(strAssetItemID, strDt);
        }
 
        public decimal getAssetFundValueByAssetItemID(string strAssetItemID, string strDt, string strVoMastID)
        {
-            AssetDepreciationDB assetClassDB = new AssetDepreciationDB();
-           return assetClassDB.getClAssetItemFundBal(strAssetItemID, strDt, strVoMastID);
+            AssetDepreciationDB assetDepreciationDB = new AssetDepreciationDB();
+           return assetDepreciationDB.getClAssetItemFundBal(strAssetItemID, strDt, strVoMastID);
        }
        #endregion
 
