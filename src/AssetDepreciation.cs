@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Data.SqlClient;
 using Asset.DAL;
-using System.Data;
 using Common;
 using BusinessRules;
 namespace Asset
@@ -605,16 +604,15 @@ namespace Asset
 			newTbl.Columns.Add("DepAmount",typeof(decimal));
 			newTbl.Columns.Add("Days",typeof(int));
 			newDs.Tables.Add(newTbl);
-			DataTable newtbl = newDs.Tables[0];
 			// The first row carries the opening balance less the fund at the start date, so the
 			// running balance starts from the net value held before the period.
-			dr = newtbl.NewRow();
+			dr = newTbl.NewRow();
 			dr["AssetItemID"]= strAssetItemID;
 			dr["Dt"] = strFDt;
 			dr["Dr"] = decOpBal + decOpFundBal;
 			dr["Cr"] = 0;
 			dr["Balance"] = 0;
-			newtbl.Rows.Add(dr);
+			newTbl.Rows.Add(dr);
 			foreach(DataRow drSource in ds.Tables[0].Rows)
 			{
 				dr = newDs.Tables[0].NewRow();
@@ -699,8 +697,7 @@ namespace Asset
 				}
 				dr["Bal"] = CalcDepreciationAmountByAssetItemID(dr["AssetItemId"].ToString(),strTDT);
 
-				decimal amount = Common.Utility.roundToNearest(decimal.Parse(dr["Bal"].ToString()), intDecimalRound);
-                dr["amount"] = amount;
+				dr["amount"] = Common.Utility.roundToNearest(decimal.Parse(dr["Bal"].ToString()), intDecimalRound);
 		        // The configured flag picks an English remark, with the district number in
 		        // brackets, or a Kannada one.
 		        if(lineNarEngOrKan == 0)
