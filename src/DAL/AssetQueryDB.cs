@@ -31,7 +31,6 @@ namespace Asset.DAL
        {
                 
            string strAssetItemColumn = string.Empty;
-           string strNoLock = Settings.dbNoLockString;
            if (isAssetItemDetail)
            { 
                strAssetItemColumn = "AssetAll.AssetItemID, "; 
@@ -75,12 +74,11 @@ namespace Asset.DAL
                               "isnull(AssetCur.prdr, 0) +isnull(AssetCur.prcr, 0))  <> 0   "+
                               "order by AssetAll.Account, AssetAll.Name";
 
-           string strSql = strSelect;
 
            DataBase dbSmartDatabase = new DataBase();
            using ( IDbConnection conn =dbSmartDatabase.GetConnection())
            {
-               return dbSmartDatabase.ExecuteDataset(conn, CommandType.Text, strSql);
+               return dbSmartDatabase.ExecuteDataset(conn, CommandType.Text, strSelect);
            }
        }
 
@@ -91,7 +89,6 @@ namespace Asset.DAL
         //-- Get Asset Detail of Any Item with Balance
        public DataSet getAssetItemDetailByAcMastID(string strAcSubID, string strDateCondi)
        {
-           string strNoLock = Settings.dbNoLockString;
            string strAcSubIDSafe = (strAcSubID ?? string.Empty).Replace("'", "''");
 
            // The opening takes the account's entries before its first entry in the period, which
@@ -117,12 +114,11 @@ namespace Asset.DAL
                               " having Sum(isnull(AssetOpg.prDr, 0)-isnull(AssetOpg.prcr,0)-isnull(AssetOpg.DepAmount, 0) + "+
                               " isnull(AssetCur.prdr, 0) +isnull(AssetCur.prcr, 0))  <> 0 order by name ";
 
-         string strSql = strSelect;
 
          DataBase dbSmartDatabase = new DataBase();
          using (IDbConnection conn = dbSmartDatabase.GetConnection())
          {
-             return dbSmartDatabase.ExecuteDataset(conn, CommandType.Text, strSql);
+             return dbSmartDatabase.ExecuteDataset(conn, CommandType.Text, strSelect);
          }
        }
 
@@ -130,7 +126,6 @@ namespace Asset.DAL
        public DataSet getAssetMasterData(string strAcHeadLocCondi, string strDateCondi)
        {
 
-           string strNoLock = Settings.dbNoLockString;
 
            string strSelect = " SELECT  AcSubSum.AcSubId, AcSubSum.AcMastId, Acmast.Account,a.account as AcNo, AcSubSum.AcHeadId, SUM(AcSubSum.bal)*-1 As Balance, "+
                               " convert(VARCHAR(10), A.AcOpenDt, 103) AS 'Purchase Date', A.Name, "+
@@ -153,12 +148,11 @@ namespace Asset.DAL
                               " A.Name,AcAsset.AqMode,AcAsset.Delidate,AcAsset.OpBal, AcAsset.OpFundBal, AcAsset.Qty, AcAsset.PurAmount, AssetClass.Name,  "+
                               " PLCodeMast.PLCodeName, AssetDepG.DepRate, AcAsset.Remark, LocSec.Name order by AcMast.Account,A.account";
 
-           string strSql = strSelect;
 
            DataBase dbSmartDatabase = new DataBase();
            using (IDbConnection conn = dbSmartDatabase.GetConnection())
            {
-               return dbSmartDatabase.ExecuteDataset(conn, CommandType.Text, strSql);
+               return dbSmartDatabase.ExecuteDataset(conn, CommandType.Text, strSelect);
            }
 
        }
@@ -169,7 +163,6 @@ namespace Asset.DAL
         //--Get Asset wise Vouch Detail
        public DataSet getVoAssetDetDetailByAssetItemID(string strAssetItemID)
        {
-           string strNoLock = Settings.dbNoLockString;
            string strAssetItemIDSafe = (strAssetItemID ?? string.Empty).Replace("'", "''");
            
            string strSql = " Select assetTran.Dt, AssetTran.AssetItemId, AssetItem.DistNo, PlCodeMast.PlCodeName as TranType, (isnull(prDr,0)) as PrDr, " +
