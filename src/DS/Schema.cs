@@ -994,10 +994,10 @@ namespace Asset.DS
             PinCode.AllowDBNull = false;
             PinCode.DefaultValue = string.Empty;
             acMast.Columns.Add (PinCode);
-            DataColumn visitvill = new DataColumn ("VillageId");
-            visitvill.DataType = System.Type.GetType ("System.String");
-            visitvill.AllowDBNull = true;
-            acMast.Columns.Add (visitvill);
+            DataColumn villageid = new DataColumn ("VillageId");
+            villageid.DataType = System.Type.GetType ("System.String");
+            villageid.AllowDBNull = true;
+            acMast.Columns.Add (villageid);
             DataColumn areaid = new DataColumn ("AreaId");
             areaid.DataType = System.Type.GetType ("System.String");
             areaid.AllowDBNull = true;
@@ -1064,23 +1064,20 @@ namespace Asset.DS
             uname.AllowDBNull = false;
             uname.DefaultValue = string.Empty;
             acMast.Columns.Add (uname);
-            // The column names, not the local variable names, define the layout. Here ucombid
-            // holds UC, autid holds AP and aprv holds AID. Code that reads rows goes by the names
-            // in quotes.
-            DataColumn ucombid = new DataColumn ("UC");
-            ucombid.DataType = System.Type.GetType ("System.String");
-            ucombid.AllowDBNull = false;
-            ucombid.DefaultValue = string.Empty;
-            acMast.Columns.Add (ucombid);
-            DataColumn autid = new DataColumn ("AP");
-            autid.DataType = System.Type.GetType ("System.String");
-            autid.AllowDBNull = false;
-            autid.DefaultValue = string.Empty;
-            acMast.Columns.Add (autid);
-            DataColumn aprv = new DataColumn ("AID");
+            DataColumn ucomb = new DataColumn ("UC");
+            ucomb.DataType = System.Type.GetType ("System.String");
+            ucomb.AllowDBNull = false;
+            ucomb.DefaultValue = string.Empty;
+            acMast.Columns.Add (ucomb);
+            DataColumn aprv = new DataColumn ("AP");
             aprv.DataType = System.Type.GetType ("System.String");
-            aprv.AllowDBNull = true;
+            aprv.AllowDBNull = false;
+            aprv.DefaultValue = string.Empty;
             acMast.Columns.Add (aprv);
+            DataColumn autid = new DataColumn ("AID");
+            autid.DataType = System.Type.GetType ("System.String");
+            autid.AllowDBNull = true;
+            acMast.Columns.Add (autid);
             // Several tables spell the same column with different casing: EDt and EDT, LocID and
             // LocId, PhID and PhId, TNo, Tno and TNO. Lookups by name ignore case inside one
             // table, so row["EDt"] also finds this column.
@@ -1137,10 +1134,10 @@ namespace Asset.DS
             contact.AllowDBNull = false;
             contact.DefaultValue = string.Empty;
             acMast.Columns.Add (contact);
-            DataColumn tno2 = new DataColumn ("TaxNo");
-            tno2.DataType = System.Type.GetType ("System.String");
-            tno2.AllowDBNull = true;
-            acMast.Columns.Add (tno2);
+            DataColumn taxNo = new DataColumn ("TaxNo");
+            taxNo.DataType = System.Type.GetType ("System.String");
+            taxNo.AllowDBNull = true;
+            acMast.Columns.Add (taxNo);
             DataColumn faxno = new DataColumn ("faxNo");
             faxno.DataType = System.Type.GetType ("System.String");
             faxno.AllowDBNull = true;
@@ -1247,11 +1244,11 @@ namespace Asset.DS
             acmastsex.DefaultValue = string.Empty;
             acMast.Columns.Add (acmastsex);
             //client called  grades
-            DataColumn acmastlngrade = new DataColumn ("Grade");
-            acmastlngrade.DataType = System.Type.GetType ("System.String");
-            acmastlngrade.AllowDBNull = false;
-            acmastlngrade.DefaultValue = string.Empty;
-            acMast.Columns.Add (acmastlngrade);
+            DataColumn grade = new DataColumn ("Grade");
+            grade.DataType = System.Type.GetType ("System.String");
+            grade.AllowDBNull = false;
+            grade.DefaultValue = string.Empty;
+            acMast.Columns.Add (grade);
             // member kind info
             DataColumn kindid = new DataColumn ("KindId");
             kindid.DataType = System.Type.GetType ("System.String");
@@ -1462,64 +1459,64 @@ namespace Asset.DS
         /// null. The serial column is spelled SLNO in this table.
         /// </summary>
         public DataTable acNote() {
-            DataTable acOpen = new DataTable ("AcNote");
-            DataColumn acOpenid = new DataColumn ("AcNoteId");
-            acOpenid.DataType = System.Type.GetType ("System.String");
-            acOpenid.AllowDBNull = false;
-            acOpen.Columns.Add (acOpenid);
+            DataTable acNote = new DataTable ("AcNote");
+            DataColumn acNoteid = new DataColumn ("AcNoteId");
+            acNoteid.DataType = System.Type.GetType ("System.String");
+            acNoteid.AllowDBNull = false;
+            acNote.Columns.Add (acNoteid);
             DataColumn amastid = new DataColumn ("AcmastId");
             amastid.DataType = System.Type.GetType ("System.String");
             amastid.AllowDBNull = false;
             // An account may have any number of notes, since only AcNoteId must be unique.
             // AcmastId must be set before the row is added.
-            acOpen.Columns.Add (amastid);
+            acNote.Columns.Add (amastid);
             DataColumn note = new DataColumn ("Note");
             note.DataType = System.Type.GetType ("System.String");
             note.AllowDBNull = false;
             note.DefaultValue = string.Empty;
-            acOpen.Columns.Add (note);
+            acNote.Columns.Add (note);
             DataColumn rectype = new DataColumn ("R");
             rectype.DataType = System.Type.GetType ("System.Int16");
             rectype.AllowDBNull = false;
             rectype.DefaultValue = 0;
-            acOpen.Columns.Add (rectype);
+            acNote.Columns.Add (rectype);
             DataColumn tmptype = new DataColumn ("T");
             tmptype.DataType = System.Type.GetType ("System.Int16");
             tmptype.AllowDBNull = false;
             tmptype.DefaultValue = 0;
-            acOpen.Columns.Add (tmptype);
+            acNote.Columns.Add (tmptype);
             DataColumn autori = new DataColumn ("BID");
             autori.DataType = System.Type.GetType ("System.String");
             autori.AllowDBNull = true;
-            acOpen.Columns.Add (autori);
+            acNote.Columns.Add (autori);
             // The serial column is spelled SLNO here. Name lookup ignores case, so "SlNo" still
             // finds it within this table.
             DataColumn Slno = new DataColumn ("SLNO");
             Slno.DataType = System.Type.GetType ("System.Int32");
             Slno.AllowDBNull = false;
             Slno.DefaultValue = 0;
-            acOpen.Columns.Add (Slno);
+            acNote.Columns.Add (Slno);
             DataColumn locid = new DataColumn ("LocId");
             locid.DataType = System.Type.GetType ("System.String");
             locid.AllowDBNull = false;
-            acOpen.Columns.Add (locid);
+            acNote.Columns.Add (locid);
             DataColumn entrydate = new DataColumn ("EDT");
             entrydate.DataType = System.Type.GetType ("System.DateTime");
             entrydate.AllowDBNull = false;
-            acOpen.Columns.Add (entrydate);
+            acNote.Columns.Add (entrydate);
             DataColumn phid = new DataColumn ("PhId");
             phid.DataType = System.Type.GetType ("System.String");
             phid.AllowDBNull = false;
-            acOpen.Columns.Add (phid);
+            acNote.Columns.Add (phid);
             DataColumn Tno = new DataColumn ("Tno");
             Tno.DataType = System.Type.GetType ("System.String");
             Tno.AllowDBNull = false;
             Tno.DefaultValue = string.Empty;
-            acOpen.Columns.Add (Tno);
+            acNote.Columns.Add (Tno);
             DataColumn[] keys = new DataColumn[1];
-            keys[0] = acOpen.Columns ["AcNoteId"];
-            acOpen.PrimaryKey = keys;
-            return acOpen;
+            keys[0] = acNote.Columns ["AcNoteId"];
+            acNote.PrimaryKey = keys;
+            return acNote;
         }
         // the extention K means Kannada
         public DataTable acMastK() {
@@ -1527,10 +1524,10 @@ namespace Asset.DS
             // name and address columns of AcMast, but they are separate columns with no link back
             // to AcMast enforced here. Lang starts as "".
             DataTable acmastk = new DataTable ("AcMastK");
-            DataColumn acmakykid = new DataColumn ("AcMastKId");
-            acmakykid.DataType = System.Type.GetType ("System.String");
-            acmakykid.AllowDBNull = false;
-            acmastk.Columns.Add (acmakykid);
+            DataColumn acmastkid = new DataColumn ("AcMastKId");
+            acmastkid.DataType = System.Type.GetType ("System.String");
+            acmastkid.AllowDBNull = false;
+            acmastk.Columns.Add (acmastkid);
             DataColumn acmastid = new DataColumn ("AcMastId");
             acmastid.DataType = System.Type.GetType ("System.String");
             // AcMastId and PartyMastId are both nullable, and nothing in the table requires either
@@ -1705,11 +1702,11 @@ namespace Asset.DS
             // AssetClassID carries the name of the AssetClass key, but nothing in this table
             // checks it against AssetClass. It may also be left null.
             acasset.Columns.Add (assetClassid);
-            DataColumn glsamt = new DataColumn ("GrossAmt");
-            glsamt.DataType = System.Type.GetType ("System.Decimal");
-            glsamt.AllowDBNull = false;
-            glsamt.DefaultValue = 0;
-            acasset.Columns.Add (glsamt);
+            DataColumn grossAmt = new DataColumn ("GrossAmt");
+            grossAmt.DataType = System.Type.GetType ("System.Decimal");
+            grossAmt.AllowDBNull = false;
+            grossAmt.DefaultValue = 0;
+            acasset.Columns.Add (grossAmt);
             DataColumn remark = new DataColumn ("Remark");
             remark.DataType = System.Type.GetType ("System.String");
             remark.AllowDBNull = false;
