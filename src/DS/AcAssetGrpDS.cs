@@ -11,10 +11,10 @@ namespace Asset.DS {
 
         public AcAssetGrpDS() {
             // base tables
-            Common.Schema myCommon = new Common.Schema();
-            this.Tables.Add(myCommon.logmast());
-            Asset.DS.Schema myAssetTable = new Asset.DS.Schema();
-            this.Tables.Add(myAssetTable.assetMast());
+            Common.Schema commonSchema = new Common.Schema();
+            this.Tables.Add(commonSchema.logmast());
+            Asset.DS.Schema assetSchema = new Asset.DS.Schema();
+            this.Tables.Add(assetSchema.assetMast());
         }
 		#endregion
     }

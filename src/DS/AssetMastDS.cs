@@ -13,16 +13,16 @@ namespace Asset.DS {
 
         public AssetMastDS() {
             // base tables
-            Common.Schema myCommon = new Common.Schema();
-            this.Tables.Add(myCommon.logmast());
-            Asset.DS.Schema myAssetTable = new Asset.DS.Schema();
-            this.Tables.Add(myAssetTable.acMast());
-            this.Tables.Add(myAssetTable.acAsset());
-            this.Tables.Add(myAssetTable.assetItem());
-            this.Tables.Add(myAssetTable.acExtra());
-            this.Tables.Add(myAssetTable.acOp());
-            this.Tables.Add(myAssetTable.acNote());
-            this.Tables.Add(myAssetTable.acMastK());
+            Common.Schema commonSchema = new Common.Schema();
+            this.Tables.Add(commonSchema.logmast());
+            Asset.DS.Schema assetSchema = new Asset.DS.Schema();
+            this.Tables.Add(assetSchema.acMast());
+            this.Tables.Add(assetSchema.acAsset());
+            this.Tables.Add(assetSchema.assetItem());
+            this.Tables.Add(assetSchema.acExtra());
+            this.Tables.Add(assetSchema.acOp());
+            this.Tables.Add(assetSchema.acNote());
+            this.Tables.Add(assetSchema.acMastK());
         }
 		#endregion
     }
