@@ -15,176 +15,176 @@ namespace Asset.DS.AcAssetDSTableAdapters {
                 throw new global::System.ArgumentNullException("AcMastId");
             }
             else {
-                this.Adapter.UpdateCommand.Parameters[0].Value = ((object)(AcMastId));
+                this.Adapter.UpdateCommand.Parameters[0].Value = AcMastId;
             }
             if ((TNO == null)) {
                 throw new global::System.ArgumentNullException("TNO");
             }
             else {
-                this.Adapter.UpdateCommand.Parameters[1].Value = ((object)(TNO));
+                this.Adapter.UpdateCommand.Parameters[1].Value = TNO;
             }
-            this.Adapter.UpdateCommand.Parameters[2].Value = ((object)(SlNo));
+            this.Adapter.UpdateCommand.Parameters[2].Value = SlNo;
             if ((Account == null)) {
                 throw new global::System.ArgumentNullException("Account");
             }
             else {
-                this.Adapter.UpdateCommand.Parameters[3].Value = ((object)(Account));
+                this.Adapter.UpdateCommand.Parameters[3].Value = Account;
             }
-            this.Adapter.UpdateCommand.Parameters[4].Value = ((object)(Type));
-            this.Adapter.UpdateCommand.Parameters[5].Value = ((object)(BalSheet));
+            this.Adapter.UpdateCommand.Parameters[4].Value = Type;
+            this.Adapter.UpdateCommand.Parameters[5].Value = BalSheet;
             if ((AcSuperId == null)) {
                 this.Adapter.UpdateCommand.Parameters[6].Value = global::System.DBNull.Value;
             }
             else {
-                this.Adapter.UpdateCommand.Parameters[6].Value = ((object)(AcSuperId));
+                this.Adapter.UpdateCommand.Parameters[6].Value = AcSuperId;
             }
             if ((AcActId == null)) {
                 this.Adapter.UpdateCommand.Parameters[7].Value = global::System.DBNull.Value;
             }
             else {
-                this.Adapter.UpdateCommand.Parameters[7].Value = ((object)(AcActId));
+                this.Adapter.UpdateCommand.Parameters[7].Value = AcActId;
             }
             if ((AcParentId == null)) {
                 this.Adapter.UpdateCommand.Parameters[8].Value = global::System.DBNull.Value;
             }
             else {
-                this.Adapter.UpdateCommand.Parameters[8].Value = ((object)(AcParentId));
+                this.Adapter.UpdateCommand.Parameters[8].Value = AcParentId;
             }
-            this.Adapter.UpdateCommand.Parameters[9].Value = ((object)(HasSubAc));
-            this.Adapter.UpdateCommand.Parameters[10].Value = ((object)(LinkSub));
-            this.Adapter.UpdateCommand.Parameters[11].Value = ((object)(Inveffect));
+            this.Adapter.UpdateCommand.Parameters[9].Value = HasSubAc;
+            this.Adapter.UpdateCommand.Parameters[10].Value = LinkSub;
+            this.Adapter.UpdateCommand.Parameters[11].Value = Inveffect;
             if ((Pfix == null)) {
                 throw new global::System.ArgumentNullException("Pfix");
             }
             else {
-                this.Adapter.UpdateCommand.Parameters[12].Value = ((object)(Pfix));
+                this.Adapter.UpdateCommand.Parameters[12].Value = Pfix;
             }
-            this.Adapter.UpdateCommand.Parameters[13].Value = ((object)(Vcno));
+            this.Adapter.UpdateCommand.Parameters[13].Value = Vcno;
             if ((Sfix == null)) {
                 throw new global::System.ArgumentNullException("Sfix");
             }
             else {
-                this.Adapter.UpdateCommand.Parameters[14].Value = ((object)(Sfix));
+                this.Adapter.UpdateCommand.Parameters[14].Value = Sfix;
             }
             if ((PartyMastId == null)) {
                 this.Adapter.UpdateCommand.Parameters[15].Value = global::System.DBNull.Value;
             }
             else {
-                this.Adapter.UpdateCommand.Parameters[15].Value = ((object)(PartyMastId));
+                this.Adapter.UpdateCommand.Parameters[15].Value = PartyMastId;
             }
             if ((Name == null)) {
                 throw new global::System.ArgumentNullException("Name");
             }
             else {
-                this.Adapter.UpdateCommand.Parameters[16].Value = ((object)(Name));
+                this.Adapter.UpdateCommand.Parameters[16].Value = Name;
             }
             if ((Pname == null)) {
                 throw new global::System.ArgumentNullException("Pname");
             }
             else {
-                this.Adapter.UpdateCommand.Parameters[17].Value = ((object)(Pname));
+                this.Adapter.UpdateCommand.Parameters[17].Value = Pname;
             }
             if ((DoorNo == null)) {
                 throw new global::System.ArgumentNullException("DoorNo");
             }
             else {
-                this.Adapter.UpdateCommand.Parameters[18].Value = ((object)(DoorNo));
+                this.Adapter.UpdateCommand.Parameters[18].Value = DoorNo;
             }
             if ((Add1 == null)) {
                 throw new global::System.ArgumentNullException("Add1");
             }
             else {
-                this.Adapter.UpdateCommand.Parameters[19].Value = ((object)(Add1));
+                this.Adapter.UpdateCommand.Parameters[19].Value = Add1;
             }
             if ((Add2 == null)) {
                 throw new global::System.ArgumentNullException("Add2");
             }
             else {
-                this.Adapter.UpdateCommand.Parameters[20].Value = ((object)(Add2));
+                this.Adapter.UpdateCommand.Parameters[20].Value = Add2;
             }
             if ((Add3 == null)) {
                 throw new global::System.ArgumentNullException("Add3");
             }
             else {
-                this.Adapter.UpdateCommand.Parameters[21].Value = ((object)(Add3));
+                this.Adapter.UpdateCommand.Parameters[21].Value = Add3;
             }
             if ((Post == null)) {
                 throw new global::System.ArgumentNullException("Post");
             }
             else {
-                this.Adapter.UpdateCommand.Parameters[22].Value = ((object)(Post));
+                this.Adapter.UpdateCommand.Parameters[22].Value = Post;
             }
             if ((PinCode == null)) {
                 throw new global::System.ArgumentNullException("PinCode");
             }
             else {
-                this.Adapter.UpdateCommand.Parameters[23].Value = ((object)(PinCode));
+                this.Adapter.UpdateCommand.Parameters[23].Value = PinCode;
             }
             if ((VillageId == null)) {
                 this.Adapter.UpdateCommand.Parameters[24].Value = global::System.DBNull.Value;
             }
             else {
-                this.Adapter.UpdateCommand.Parameters[24].Value = ((object)(VillageId));
+                this.Adapter.UpdateCommand.Parameters[24].Value = VillageId;
             }
             if ((AreaId == null)) {
                 this.Adapter.UpdateCommand.Parameters[25].Value = global::System.DBNull.Value;
             }
             else {
-                this.Adapter.UpdateCommand.Parameters[25].Value = ((object)(AreaId));
+                this.Adapter.UpdateCommand.Parameters[25].Value = AreaId;
             }
             if ((OccupationId == null)) {
                 this.Adapter.UpdateCommand.Parameters[26].Value = global::System.DBNull.Value;
             }
             else {
-                this.Adapter.UpdateCommand.Parameters[26].Value = ((object)(OccupationId));
+                this.Adapter.UpdateCommand.Parameters[26].Value = OccupationId;
             }
             if ((DesignationId == null)) {
                 this.Adapter.UpdateCommand.Parameters[27].Value = global::System.DBNull.Value;
             }
             else {
-                this.Adapter.UpdateCommand.Parameters[27].Value = ((object)(DesignationId));
+                this.Adapter.UpdateCommand.Parameters[27].Value = DesignationId;
             }
             if ((LocId == null)) {
                 throw new global::System.ArgumentNullException("LocId");
             }
             else {
-                this.Adapter.UpdateCommand.Parameters[28].Value = ((object)(LocId));
+                this.Adapter.UpdateCommand.Parameters[28].Value = LocId;
             }
             if ((Accountk == null)) {
                 throw new global::System.ArgumentNullException("Accountk");
             }
             else {
-                this.Adapter.UpdateCommand.Parameters[29].Value = ((object)(Accountk));
+                this.Adapter.UpdateCommand.Parameters[29].Value = Accountk;
             }
             if ((UID == null)) {
                 this.Adapter.UpdateCommand.Parameters[30].Value = global::System.DBNull.Value;
             }
             else {
-                this.Adapter.UpdateCommand.Parameters[30].Value = ((object)(UID));
+                this.Adapter.UpdateCommand.Parameters[30].Value = UID;
             }
             if ((UCID == null)) {
                 this.Adapter.UpdateCommand.Parameters[31].Value = global::System.DBNull.Value;
             }
             else {
-                this.Adapter.UpdateCommand.Parameters[31].Value = ((object)(UCID));
+                this.Adapter.UpdateCommand.Parameters[31].Value = UCID;
             }
-            this.Adapter.UpdateCommand.Parameters[32].Value = ((object)(isvatHead));
+            this.Adapter.UpdateCommand.Parameters[32].Value = isvatHead;
             if ((vatClassId == null)) {
                 this.Adapter.UpdateCommand.Parameters[33].Value = global::System.DBNull.Value;
             }
             else {
-                this.Adapter.UpdateCommand.Parameters[33].Value = ((object)(vatClassId));
+                this.Adapter.UpdateCommand.Parameters[33].Value = vatClassId;
             }
-            this.Adapter.UpdateCommand.Parameters[34].Value = ((object)(R));
-            this.Adapter.UpdateCommand.Parameters[35].Value = ((object)(T));
+            this.Adapter.UpdateCommand.Parameters[34].Value = R;
+            this.Adapter.UpdateCommand.Parameters[35].Value = T;
             if ((BID == null)) {
                 this.Adapter.UpdateCommand.Parameters[36].Value = global::System.DBNull.Value;
             }
             else {
-                this.Adapter.UpdateCommand.Parameters[36].Value = ((object)(BID));
+                this.Adapter.UpdateCommand.Parameters[36].Value = BID;
             }
             if ((AcOpenDt.HasValue == true)) {
-                this.Adapter.UpdateCommand.Parameters[37].Value = ((object)(AcOpenDt.Value));
+                this.Adapter.UpdateCommand.Parameters[37].Value = AcOpenDt.Value;
             }
             else {
                 this.Adapter.UpdateCommand.Parameters[37].Value = global::System.DBNull.Value;
@@ -193,131 +193,131 @@ namespace Asset.DS.AcAssetDSTableAdapters {
                 throw new global::System.ArgumentNullException("UN");
             }
             else {
-                this.Adapter.UpdateCommand.Parameters[38].Value = ((object)(UN));
+                this.Adapter.UpdateCommand.Parameters[38].Value = UN;
             }
             if ((UC == null)) {
                 throw new global::System.ArgumentNullException("UC");
             }
             else {
-                this.Adapter.UpdateCommand.Parameters[39].Value = ((object)(UC));
+                this.Adapter.UpdateCommand.Parameters[39].Value = UC;
             }
             if ((AP == null)) {
                 throw new global::System.ArgumentNullException("AP");
             }
             else {
-                this.Adapter.UpdateCommand.Parameters[40].Value = ((object)(AP));
+                this.Adapter.UpdateCommand.Parameters[40].Value = AP;
             }
             if ((AID == null)) {
                 this.Adapter.UpdateCommand.Parameters[41].Value = global::System.DBNull.Value;
             }
             else {
-                this.Adapter.UpdateCommand.Parameters[41].Value = ((object)(AID));
+                this.Adapter.UpdateCommand.Parameters[41].Value = AID;
             }
-            this.Adapter.UpdateCommand.Parameters[42].Value = ((object)(EDT));
-            this.Adapter.UpdateCommand.Parameters[43].Value = ((object)(BillToBill));
-            this.Adapter.UpdateCommand.Parameters[44].Value = ((object)(QuickAdd));
-            this.Adapter.UpdateCommand.Parameters[45].Value = ((object)(ShrinkType));
-            this.Adapter.UpdateCommand.Parameters[46].Value = ((object)(PrintOrder));
-            this.Adapter.UpdateCommand.Parameters[47].Value = ((object)(CDT));
+            this.Adapter.UpdateCommand.Parameters[42].Value = EDT;
+            this.Adapter.UpdateCommand.Parameters[43].Value = BillToBill;
+            this.Adapter.UpdateCommand.Parameters[44].Value = QuickAdd;
+            this.Adapter.UpdateCommand.Parameters[45].Value = ShrinkType;
+            this.Adapter.UpdateCommand.Parameters[46].Value = PrintOrder;
+            this.Adapter.UpdateCommand.Parameters[47].Value = CDT;
             if ((SecId == null)) {
                 this.Adapter.UpdateCommand.Parameters[48].Value = global::System.DBNull.Value;
             }
             else {
-                this.Adapter.UpdateCommand.Parameters[48].Value = ((object)(SecId));
+                this.Adapter.UpdateCommand.Parameters[48].Value = SecId;
             }
             if ((TinNo == null)) {
                 this.Adapter.UpdateCommand.Parameters[49].Value = global::System.DBNull.Value;
             }
             else {
-                this.Adapter.UpdateCommand.Parameters[49].Value = ((object)(TinNo));
+                this.Adapter.UpdateCommand.Parameters[49].Value = TinNo;
             }
             if ((CstNo == null)) {
                 this.Adapter.UpdateCommand.Parameters[50].Value = global::System.DBNull.Value;
             }
             else {
-                this.Adapter.UpdateCommand.Parameters[50].Value = ((object)(CstNo));
+                this.Adapter.UpdateCommand.Parameters[50].Value = CstNo;
             }
             if ((EccNo == null)) {
                 this.Adapter.UpdateCommand.Parameters[51].Value = global::System.DBNull.Value;
             }
             else {
-                this.Adapter.UpdateCommand.Parameters[51].Value = ((object)(EccNo));
+                this.Adapter.UpdateCommand.Parameters[51].Value = EccNo;
             }
             if ((Contactperson == null)) {
                 this.Adapter.UpdateCommand.Parameters[52].Value = global::System.DBNull.Value;
             }
             else {
-                this.Adapter.UpdateCommand.Parameters[52].Value = ((object)(Contactperson));
+                this.Adapter.UpdateCommand.Parameters[52].Value = Contactperson;
             }
             if ((TaxNo == null)) {
                 this.Adapter.UpdateCommand.Parameters[53].Value = global::System.DBNull.Value;
             }
             else {
-                this.Adapter.UpdateCommand.Parameters[53].Value = ((object)(TaxNo));
+                this.Adapter.UpdateCommand.Parameters[53].Value = TaxNo;
             }
             if ((faxNo == null)) {
                 this.Adapter.UpdateCommand.Parameters[54].Value = global::System.DBNull.Value;
             }
             else {
-                this.Adapter.UpdateCommand.Parameters[54].Value = ((object)(faxNo));
+                this.Adapter.UpdateCommand.Parameters[54].Value = faxNo;
             }
             if ((Email == null)) {
                 throw new global::System.ArgumentNullException("Email");
             }
             else {
-                this.Adapter.UpdateCommand.Parameters[55].Value = ((object)(Email));
+                this.Adapter.UpdateCommand.Parameters[55].Value = Email;
             }
             if ((mid == null)) {
                 throw new global::System.ArgumentNullException("mid");
             }
             else {
-                this.Adapter.UpdateCommand.Parameters[56].Value = ((object)(mid));
+                this.Adapter.UpdateCommand.Parameters[56].Value = mid;
             }
-            this.Adapter.UpdateCommand.Parameters[57].Value = ((object)(PartyRefType));
+            this.Adapter.UpdateCommand.Parameters[57].Value = PartyRefType;
             if ((Prelation == null)) {
                 throw new global::System.ArgumentNullException("Prelation");
             }
             else {
-                this.Adapter.UpdateCommand.Parameters[58].Value = ((object)(Prelation));
+                this.Adapter.UpdateCommand.Parameters[58].Value = Prelation;
             }
             if ((CasteId == null)) {
                 this.Adapter.UpdateCommand.Parameters[59].Value = global::System.DBNull.Value;
             }
             else {
-                this.Adapter.UpdateCommand.Parameters[59].Value = ((object)(CasteId));
+                this.Adapter.UpdateCommand.Parameters[59].Value = CasteId;
             }
             if ((MobileNo == null)) {
                 throw new global::System.ArgumentNullException("MobileNo");
             }
             else {
-                this.Adapter.UpdateCommand.Parameters[60].Value = ((object)(MobileNo));
+                this.Adapter.UpdateCommand.Parameters[60].Value = MobileNo;
             }
             if ((ResPhoneCode == null)) {
                 throw new global::System.ArgumentNullException("ResPhoneCode");
             }
             else {
-                this.Adapter.UpdateCommand.Parameters[61].Value = ((object)(ResPhoneCode));
+                this.Adapter.UpdateCommand.Parameters[61].Value = ResPhoneCode;
             }
             if ((ResPhoneNo == null)) {
                 throw new global::System.ArgumentNullException("ResPhoneNo");
             }
             else {
-                this.Adapter.UpdateCommand.Parameters[62].Value = ((object)(ResPhoneNo));
+                this.Adapter.UpdateCommand.Parameters[62].Value = ResPhoneNo;
             }
             if ((OfficePhoneCode == null)) {
                 throw new global::System.ArgumentNullException("OfficePhoneCode");
             }
             else {
-                this.Adapter.UpdateCommand.Parameters[63].Value = ((object)(OfficePhoneCode));
+                this.Adapter.UpdateCommand.Parameters[63].Value = OfficePhoneCode;
             }
             if ((OfficePhoneNo == null)) {
                 throw new global::System.ArgumentNullException("OfficePhoneNo");
             }
             else {
-                this.Adapter.UpdateCommand.Parameters[64].Value = ((object)(OfficePhoneNo));
+                this.Adapter.UpdateCommand.Parameters[64].Value = OfficePhoneNo;
             }
             if ((BirthDt.HasValue == true)) {
-                this.Adapter.UpdateCommand.Parameters[65].Value = ((object)(BirthDt.Value));
+                this.Adapter.UpdateCommand.Parameters[65].Value = BirthDt.Value;
             }
             else {
                 this.Adapter.UpdateCommand.Parameters[65].Value = global::System.DBNull.Value;
@@ -326,576 +326,576 @@ namespace Asset.DS.AcAssetDSTableAdapters {
                 this.Adapter.UpdateCommand.Parameters[66].Value = global::System.DBNull.Value;
             }
             else {
-                this.Adapter.UpdateCommand.Parameters[66].Value = ((object)(CategoryId));
+                this.Adapter.UpdateCommand.Parameters[66].Value = CategoryId;
             }
             if ((salute == null)) {
                 throw new global::System.ArgumentNullException("salute");
             }
             else {
-                this.Adapter.UpdateCommand.Parameters[67].Value = ((object)(salute));
+                this.Adapter.UpdateCommand.Parameters[67].Value = salute;
             }
-            this.Adapter.UpdateCommand.Parameters[68].Value = ((object)(NoEntryType));
+            this.Adapter.UpdateCommand.Parameters[68].Value = NoEntryType;
             if ((RefAcmastId == null)) {
                 this.Adapter.UpdateCommand.Parameters[69].Value = global::System.DBNull.Value;
             }
             else {
-                this.Adapter.UpdateCommand.Parameters[69].Value = ((object)(RefAcmastId));
+                this.Adapter.UpdateCommand.Parameters[69].Value = RefAcmastId;
             }
             if ((RefAcSubId == null)) {
                 this.Adapter.UpdateCommand.Parameters[70].Value = global::System.DBNull.Value;
             }
             else {
-                this.Adapter.UpdateCommand.Parameters[70].Value = ((object)(RefAcSubId));
+                this.Adapter.UpdateCommand.Parameters[70].Value = RefAcSubId;
             }
-            this.Adapter.UpdateCommand.Parameters[71].Value = ((object)(isFromCenter));
+            this.Adapter.UpdateCommand.Parameters[71].Value = isFromCenter;
             if ((NoLocid == null)) {
                 this.Adapter.UpdateCommand.Parameters[72].Value = global::System.DBNull.Value;
             }
             else {
-                this.Adapter.UpdateCommand.Parameters[72].Value = ((object)(NoLocid));
+                this.Adapter.UpdateCommand.Parameters[72].Value = NoLocid;
             }
             if ((sex == null)) {
                 throw new global::System.ArgumentNullException("sex");
             }
             else {
-                this.Adapter.UpdateCommand.Parameters[73].Value = ((object)(sex));
+                this.Adapter.UpdateCommand.Parameters[73].Value = sex;
             }
             if ((Grade == null)) {
                 throw new global::System.ArgumentNullException("Grade");
             }
             else {
-                this.Adapter.UpdateCommand.Parameters[74].Value = ((object)(Grade));
+                this.Adapter.UpdateCommand.Parameters[74].Value = Grade;
             }
             if ((KindId == null)) {
                 this.Adapter.UpdateCommand.Parameters[75].Value = global::System.DBNull.Value;
             }
             else {
-                this.Adapter.UpdateCommand.Parameters[75].Value = ((object)(KindId));
+                this.Adapter.UpdateCommand.Parameters[75].Value = KindId;
             }
             if ((PhId == null)) {
                 throw new global::System.ArgumentNullException("PhId");
             }
             else {
-                this.Adapter.UpdateCommand.Parameters[76].Value = ((object)(PhId));
+                this.Adapter.UpdateCommand.Parameters[76].Value = PhId;
             }
             if ((AddToParty.HasValue == true)) {
-                this.Adapter.UpdateCommand.Parameters[77].Value = ((object)(AddToParty.Value));
+                this.Adapter.UpdateCommand.Parameters[77].Value = AddToParty.Value;
             }
             else {
                 this.Adapter.UpdateCommand.Parameters[77].Value = global::System.DBNull.Value;
             }
-            this.Adapter.UpdateCommand.Parameters[78].Value = ((object)(IsClosed));
-            this.Adapter.UpdateCommand.Parameters[79].Value = ((object)(DrCr));
+            this.Adapter.UpdateCommand.Parameters[78].Value = IsClosed;
+            this.Adapter.UpdateCommand.Parameters[79].Value = DrCr;
             if ((Pzero == null)) {
                 throw new global::System.ArgumentNullException("Pzero");
             }
             else {
-                this.Adapter.UpdateCommand.Parameters[80].Value = ((object)(Pzero));
+                this.Adapter.UpdateCommand.Parameters[80].Value = Pzero;
             }
             if ((BillMastId == null)) {
                 this.Adapter.UpdateCommand.Parameters[81].Value = global::System.DBNull.Value;
             }
             else {
-                this.Adapter.UpdateCommand.Parameters[81].Value = ((object)(BillMastId));
+                this.Adapter.UpdateCommand.Parameters[81].Value = BillMastId;
             }
             if ((PinMastId == null)) {
                 this.Adapter.UpdateCommand.Parameters[82].Value = global::System.DBNull.Value;
             }
             else {
-                this.Adapter.UpdateCommand.Parameters[82].Value = ((object)(PinMastId));
+                this.Adapter.UpdateCommand.Parameters[82].Value = PinMastId;
             }
             if ((PanNo == null)) {
                 throw new global::System.ArgumentNullException("PanNo");
             }
             else {
-                this.Adapter.UpdateCommand.Parameters[83].Value = ((object)(PanNo));
+                this.Adapter.UpdateCommand.Parameters[83].Value = PanNo;
             }
             if ((NomastId == null)) {
                 this.Adapter.UpdateCommand.Parameters[84].Value = global::System.DBNull.Value;
             }
             else {
-                this.Adapter.UpdateCommand.Parameters[84].Value = ((object)(NomastId));
+                this.Adapter.UpdateCommand.Parameters[84].Value = NomastId;
             }
             if ((MobileCode == null)) {
                 throw new global::System.ArgumentNullException("MobileCode");
             }
             else {
-                this.Adapter.UpdateCommand.Parameters[85].Value = ((object)(MobileCode));
+                this.Adapter.UpdateCommand.Parameters[85].Value = MobileCode;
             }
             if ((Original_AcMastId == null)) {
                 throw new global::System.ArgumentNullException("Original_AcMastId");
             }
             else {
-                this.Adapter.UpdateCommand.Parameters[86].Value = ((object)(Original_AcMastId));
+                this.Adapter.UpdateCommand.Parameters[86].Value = Original_AcMastId;
             }
             if ((Original_TNO == null)) {
                 throw new global::System.ArgumentNullException("Original_TNO");
             }
             else {
-                this.Adapter.UpdateCommand.Parameters[87].Value = ((object)(Original_TNO));
+                this.Adapter.UpdateCommand.Parameters[87].Value = Original_TNO;
             }
-            this.Adapter.UpdateCommand.Parameters[88].Value = ((object)(Original_SlNo));
+            this.Adapter.UpdateCommand.Parameters[88].Value = Original_SlNo;
             if ((Original_Account == null)) {
                 throw new global::System.ArgumentNullException("Original_Account");
             }
             else {
-                this.Adapter.UpdateCommand.Parameters[89].Value = ((object)(Original_Account));
+                this.Adapter.UpdateCommand.Parameters[89].Value = Original_Account;
             }
-            this.Adapter.UpdateCommand.Parameters[90].Value = ((object)(Original_Type));
-            this.Adapter.UpdateCommand.Parameters[91].Value = ((object)(Original_BalSheet));
+            this.Adapter.UpdateCommand.Parameters[90].Value = Original_Type;
+            this.Adapter.UpdateCommand.Parameters[91].Value = Original_BalSheet;
             if ((Original_AcSuperId == null)) {
-                this.Adapter.UpdateCommand.Parameters[92].Value = ((object)(1));
+                this.Adapter.UpdateCommand.Parameters[92].Value = 1;
                 this.Adapter.UpdateCommand.Parameters[93].Value = global::System.DBNull.Value;
             }
             else {
-                this.Adapter.UpdateCommand.Parameters[92].Value = ((object)(0));
-                this.Adapter.UpdateCommand.Parameters[93].Value = ((object)(Original_AcSuperId));
+                this.Adapter.UpdateCommand.Parameters[92].Value = 0;
+                this.Adapter.UpdateCommand.Parameters[93].Value = Original_AcSuperId;
             }
             if ((Original_AcActId == null)) {
-                this.Adapter.UpdateCommand.Parameters[94].Value = ((object)(1));
+                this.Adapter.UpdateCommand.Parameters[94].Value = 1;
                 this.Adapter.UpdateCommand.Parameters[95].Value = global::System.DBNull.Value;
             }
             else {
-                this.Adapter.UpdateCommand.Parameters[94].Value = ((object)(0));
-                this.Adapter.UpdateCommand.Parameters[95].Value = ((object)(Original_AcActId));
+                this.Adapter.UpdateCommand.Parameters[94].Value = 0;
+                this.Adapter.UpdateCommand.Parameters[95].Value = Original_AcActId;
             }
             if ((Original_AcParentId == null)) {
-                this.Adapter.UpdateCommand.Parameters[96].Value = ((object)(1));
+                this.Adapter.UpdateCommand.Parameters[96].Value = 1;
                 this.Adapter.UpdateCommand.Parameters[97].Value = global::System.DBNull.Value;
             }
             else {
-                this.Adapter.UpdateCommand.Parameters[96].Value = ((object)(0));
-                this.Adapter.UpdateCommand.Parameters[97].Value = ((object)(Original_AcParentId));
+                this.Adapter.UpdateCommand.Parameters[96].Value = 0;
+                this.Adapter.UpdateCommand.Parameters[97].Value = Original_AcParentId;
             }
-            this.Adapter.UpdateCommand.Parameters[98].Value = ((object)(Original_HasSubAc));
-            this.Adapter.UpdateCommand.Parameters[99].Value = ((object)(Original_LinkSub));
-            this.Adapter.UpdateCommand.Parameters[100].Value = ((object)(Original_Inveffect));
+            this.Adapter.UpdateCommand.Parameters[98].Value = Original_HasSubAc;
+            this.Adapter.UpdateCommand.Parameters[99].Value = Original_LinkSub;
+            this.Adapter.UpdateCommand.Parameters[100].Value = Original_Inveffect;
             if ((Original_Pfix == null)) {
                 throw new global::System.ArgumentNullException("Original_Pfix");
             }
             else {
-                this.Adapter.UpdateCommand.Parameters[101].Value = ((object)(Original_Pfix));
+                this.Adapter.UpdateCommand.Parameters[101].Value = Original_Pfix;
             }
-            this.Adapter.UpdateCommand.Parameters[102].Value = ((object)(Original_Vcno));
+            this.Adapter.UpdateCommand.Parameters[102].Value = Original_Vcno;
             if ((Original_Sfix == null)) {
                 throw new global::System.ArgumentNullException("Original_Sfix");
             }
             else {
-                this.Adapter.UpdateCommand.Parameters[103].Value = ((object)(Original_Sfix));
+                this.Adapter.UpdateCommand.Parameters[103].Value = Original_Sfix;
             }
             if ((Original_PartyMastId == null)) {
-                this.Adapter.UpdateCommand.Parameters[104].Value = ((object)(1));
+                this.Adapter.UpdateCommand.Parameters[104].Value = 1;
                 this.Adapter.UpdateCommand.Parameters[105].Value = global::System.DBNull.Value;
             }
             else {
-                this.Adapter.UpdateCommand.Parameters[104].Value = ((object)(0));
-                this.Adapter.UpdateCommand.Parameters[105].Value = ((object)(Original_PartyMastId));
+                this.Adapter.UpdateCommand.Parameters[104].Value = 0;
+                this.Adapter.UpdateCommand.Parameters[105].Value = Original_PartyMastId;
             }
             if ((Original_Name == null)) {
                 throw new global::System.ArgumentNullException("Original_Name");
             }
             else {
-                this.Adapter.UpdateCommand.Parameters[106].Value = ((object)(Original_Name));
+                this.Adapter.UpdateCommand.Parameters[106].Value = Original_Name;
             }
             if ((Original_Pname == null)) {
                 throw new global::System.ArgumentNullException("Original_Pname");
             }
             else {
-                this.Adapter.UpdateCommand.Parameters[107].Value = ((object)(Original_Pname));
+                this.Adapter.UpdateCommand.Parameters[107].Value = Original_Pname;
             }
             if ((Original_DoorNo == null)) {
                 throw new global::System.ArgumentNullException("Original_DoorNo");
             }
             else {
-                this.Adapter.UpdateCommand.Parameters[108].Value = ((object)(Original_DoorNo));
+                this.Adapter.UpdateCommand.Parameters[108].Value = Original_DoorNo;
             }
             if ((Original_Add1 == null)) {
                 throw new global::System.ArgumentNullException("Original_Add1");
             }
             else {
-                this.Adapter.UpdateCommand.Parameters[109].Value = ((object)(Original_Add1));
+                this.Adapter.UpdateCommand.Parameters[109].Value = Original_Add1;
             }
             if ((Original_Add2 == null)) {
                 throw new global::System.ArgumentNullException("Original_Add2");
             }
             else {
-                this.Adapter.UpdateCommand.Parameters[110].Value = ((object)(Original_Add2));
+                this.Adapter.UpdateCommand.Parameters[110].Value = Original_Add2;
             }
             if ((Original_Add3 == null)) {
                 throw new global::System.ArgumentNullException("Original_Add3");
             }
             else {
-                this.Adapter.UpdateCommand.Parameters[111].Value = ((object)(Original_Add3));
+                this.Adapter.UpdateCommand.Parameters[111].Value = Original_Add3;
             }
             if ((Original_Post == null)) {
                 throw new global::System.ArgumentNullException("Original_Post");
             }
             else {
-                this.Adapter.UpdateCommand.Parameters[112].Value = ((object)(Original_Post));
+                this.Adapter.UpdateCommand.Parameters[112].Value = Original_Post;
             }
             if ((Original_PinCode == null)) {
                 throw new global::System.ArgumentNullException("Original_PinCode");
             }
             else {
-                this.Adapter.UpdateCommand.Parameters[113].Value = ((object)(Original_PinCode));
+                this.Adapter.UpdateCommand.Parameters[113].Value = Original_PinCode;
             }
             if ((Original_VillageId == null)) {
-                this.Adapter.UpdateCommand.Parameters[114].Value = ((object)(1));
+                this.Adapter.UpdateCommand.Parameters[114].Value = 1;
                 this.Adapter.UpdateCommand.Parameters[115].Value = global::System.DBNull.Value;
             }
             else {
-                this.Adapter.UpdateCommand.Parameters[114].Value = ((object)(0));
-                this.Adapter.UpdateCommand.Parameters[115].Value = ((object)(Original_VillageId));
+                this.Adapter.UpdateCommand.Parameters[114].Value = 0;
+                this.Adapter.UpdateCommand.Parameters[115].Value = Original_VillageId;
             }
             if ((Original_AreaId == null)) {
-                this.Adapter.UpdateCommand.Parameters[116].Value = ((object)(1));
+                this.Adapter.UpdateCommand.Parameters[116].Value = 1;
                 this.Adapter.UpdateCommand.Parameters[117].Value = global::System.DBNull.Value;
             }
             else {
-                this.Adapter.UpdateCommand.Parameters[116].Value = ((object)(0));
-                this.Adapter.UpdateCommand.Parameters[117].Value = ((object)(Original_AreaId));
+                this.Adapter.UpdateCommand.Parameters[116].Value = 0;
+                this.Adapter.UpdateCommand.Parameters[117].Value = Original_AreaId;
             }
             if ((Original_OccupationId == null)) {
-                this.Adapter.UpdateCommand.Parameters[118].Value = ((object)(1));
+                this.Adapter.UpdateCommand.Parameters[118].Value = 1;
                 this.Adapter.UpdateCommand.Parameters[119].Value = global::System.DBNull.Value;
             }
             else {
-                this.Adapter.UpdateCommand.Parameters[118].Value = ((object)(0));
-                this.Adapter.UpdateCommand.Parameters[119].Value = ((object)(Original_OccupationId));
+                this.Adapter.UpdateCommand.Parameters[118].Value = 0;
+                this.Adapter.UpdateCommand.Parameters[119].Value = Original_OccupationId;
             }
             if ((Original_DesignationId == null)) {
-                this.Adapter.UpdateCommand.Parameters[120].Value = ((object)(1));
+                this.Adapter.UpdateCommand.Parameters[120].Value = 1;
                 this.Adapter.UpdateCommand.Parameters[121].Value = global::System.DBNull.Value;
             }
             else {
-                this.Adapter.UpdateCommand.Parameters[120].Value = ((object)(0));
-                this.Adapter.UpdateCommand.Parameters[121].Value = ((object)(Original_DesignationId));
+                this.Adapter.UpdateCommand.Parameters[120].Value = 0;
+                this.Adapter.UpdateCommand.Parameters[121].Value = Original_DesignationId;
             }
             if ((Original_LocId == null)) {
                 throw new global::System.ArgumentNullException("Original_LocId");
             }
             else {
-                this.Adapter.UpdateCommand.Parameters[122].Value = ((object)(Original_LocId));
+                this.Adapter.UpdateCommand.Parameters[122].Value = Original_LocId;
             }
             if ((Original_Accountk == null)) {
                 throw new global::System.ArgumentNullException("Original_Accountk");
             }
             else {
-                this.Adapter.UpdateCommand.Parameters[123].Value = ((object)(Original_Accountk));
+                this.Adapter.UpdateCommand.Parameters[123].Value = Original_Accountk;
             }
             if ((Original_UID == null)) {
-                this.Adapter.UpdateCommand.Parameters[124].Value = ((object)(1));
+                this.Adapter.UpdateCommand.Parameters[124].Value = 1;
                 this.Adapter.UpdateCommand.Parameters[125].Value = global::System.DBNull.Value;
             }
             else {
-                this.Adapter.UpdateCommand.Parameters[124].Value = ((object)(0));
-                this.Adapter.UpdateCommand.Parameters[125].Value = ((object)(Original_UID));
+                this.Adapter.UpdateCommand.Parameters[124].Value = 0;
+                this.Adapter.UpdateCommand.Parameters[125].Value = Original_UID;
             }
             if ((Original_UCID == null)) {
-                this.Adapter.UpdateCommand.Parameters[126].Value = ((object)(1));
+                this.Adapter.UpdateCommand.Parameters[126].Value = 1;
                 this.Adapter.UpdateCommand.Parameters[127].Value = global::System.DBNull.Value;
             }
             else {
-                this.Adapter.UpdateCommand.Parameters[126].Value = ((object)(0));
-                this.Adapter.UpdateCommand.Parameters[127].Value = ((object)(Original_UCID));
+                this.Adapter.UpdateCommand.Parameters[126].Value = 0;
+                this.Adapter.UpdateCommand.Parameters[127].Value = Original_UCID;
             }
-            this.Adapter.UpdateCommand.Parameters[128].Value = ((object)(Original_isvatHead));
+            this.Adapter.UpdateCommand.Parameters[128].Value = Original_isvatHead;
             if ((Original_vatClassId == null)) {
-                this.Adapter.UpdateCommand.Parameters[129].Value = ((object)(1));
+                this.Adapter.UpdateCommand.Parameters[129].Value = 1;
                 this.Adapter.UpdateCommand.Parameters[130].Value = global::System.DBNull.Value;
             }
             else {
-                this.Adapter.UpdateCommand.Parameters[129].Value = ((object)(0));
-                this.Adapter.UpdateCommand.Parameters[130].Value = ((object)(Original_vatClassId));
+                this.Adapter.UpdateCommand.Parameters[129].Value = 0;
+                this.Adapter.UpdateCommand.Parameters[130].Value = Original_vatClassId;
             }
-            this.Adapter.UpdateCommand.Parameters[131].Value = ((object)(Original_R));
-            this.Adapter.UpdateCommand.Parameters[132].Value = ((object)(Original_T));
+            this.Adapter.UpdateCommand.Parameters[131].Value = Original_R;
+            this.Adapter.UpdateCommand.Parameters[132].Value = Original_T;
             if ((Original_BID == null)) {
-                this.Adapter.UpdateCommand.Parameters[133].Value = ((object)(1));
+                this.Adapter.UpdateCommand.Parameters[133].Value = 1;
                 this.Adapter.UpdateCommand.Parameters[134].Value = global::System.DBNull.Value;
             }
             else {
-                this.Adapter.UpdateCommand.Parameters[133].Value = ((object)(0));
-                this.Adapter.UpdateCommand.Parameters[134].Value = ((object)(Original_BID));
+                this.Adapter.UpdateCommand.Parameters[133].Value = 0;
+                this.Adapter.UpdateCommand.Parameters[134].Value = Original_BID;
             }
             if ((Original_AcOpenDt.HasValue == true)) {
-                this.Adapter.UpdateCommand.Parameters[135].Value = ((object)(0));
-                this.Adapter.UpdateCommand.Parameters[136].Value = ((object)(Original_AcOpenDt.Value));
+                this.Adapter.UpdateCommand.Parameters[135].Value = 0;
+                this.Adapter.UpdateCommand.Parameters[136].Value = Original_AcOpenDt.Value;
             }
             else {
-                this.Adapter.UpdateCommand.Parameters[135].Value = ((object)(1));
+                this.Adapter.UpdateCommand.Parameters[135].Value = 1;
                 this.Adapter.UpdateCommand.Parameters[136].Value = global::System.DBNull.Value;
             }
             if ((Original_UN == null)) {
                 throw new global::System.ArgumentNullException("Original_UN");
             }
             else {
-                this.Adapter.UpdateCommand.Parameters[137].Value = ((object)(Original_UN));
+                this.Adapter.UpdateCommand.Parameters[137].Value = Original_UN;
             }
             if ((Original_UC == null)) {
                 throw new global::System.ArgumentNullException("Original_UC");
             }
             else {
-                this.Adapter.UpdateCommand.Parameters[138].Value = ((object)(Original_UC));
+                this.Adapter.UpdateCommand.Parameters[138].Value = Original_UC;
             }
             if ((Original_AP == null)) {
                 throw new global::System.ArgumentNullException("Original_AP");
             }
             else {
-                this.Adapter.UpdateCommand.Parameters[139].Value = ((object)(Original_AP));
+                this.Adapter.UpdateCommand.Parameters[139].Value = Original_AP;
             }
             if ((Original_AID == null)) {
-                this.Adapter.UpdateCommand.Parameters[140].Value = ((object)(1));
+                this.Adapter.UpdateCommand.Parameters[140].Value = 1;
                 this.Adapter.UpdateCommand.Parameters[141].Value = global::System.DBNull.Value;
             }
             else {
-                this.Adapter.UpdateCommand.Parameters[140].Value = ((object)(0));
-                this.Adapter.UpdateCommand.Parameters[141].Value = ((object)(Original_AID));
+                this.Adapter.UpdateCommand.Parameters[140].Value = 0;
+                this.Adapter.UpdateCommand.Parameters[141].Value = Original_AID;
             }
-            this.Adapter.UpdateCommand.Parameters[142].Value = ((object)(Original_EDT));
-            this.Adapter.UpdateCommand.Parameters[143].Value = ((object)(Original_BillToBill));
-            this.Adapter.UpdateCommand.Parameters[144].Value = ((object)(Original_QuickAdd));
-            this.Adapter.UpdateCommand.Parameters[145].Value = ((object)(Original_ShrinkType));
-            this.Adapter.UpdateCommand.Parameters[146].Value = ((object)(Original_PrintOrder));
-            this.Adapter.UpdateCommand.Parameters[147].Value = ((object)(Original_CDT));
+            this.Adapter.UpdateCommand.Parameters[142].Value = Original_EDT;
+            this.Adapter.UpdateCommand.Parameters[143].Value = Original_BillToBill;
+            this.Adapter.UpdateCommand.Parameters[144].Value = Original_QuickAdd;
+            this.Adapter.UpdateCommand.Parameters[145].Value = Original_ShrinkType;
+            this.Adapter.UpdateCommand.Parameters[146].Value = Original_PrintOrder;
+            this.Adapter.UpdateCommand.Parameters[147].Value = Original_CDT;
             if ((Original_SecId == null)) {
-                this.Adapter.UpdateCommand.Parameters[148].Value = ((object)(1));
+                this.Adapter.UpdateCommand.Parameters[148].Value = 1;
                 this.Adapter.UpdateCommand.Parameters[149].Value = global::System.DBNull.Value;
             }
             else {
-                this.Adapter.UpdateCommand.Parameters[148].Value = ((object)(0));
-                this.Adapter.UpdateCommand.Parameters[149].Value = ((object)(Original_SecId));
+                this.Adapter.UpdateCommand.Parameters[148].Value = 0;
+                this.Adapter.UpdateCommand.Parameters[149].Value = Original_SecId;
             }
             if ((Original_TinNo == null)) {
-                this.Adapter.UpdateCommand.Parameters[150].Value = ((object)(1));
+                this.Adapter.UpdateCommand.Parameters[150].Value = 1;
                 this.Adapter.UpdateCommand.Parameters[151].Value = global::System.DBNull.Value;
             }
             else {
-                this.Adapter.UpdateCommand.Parameters[150].Value = ((object)(0));
-                this.Adapter.UpdateCommand.Parameters[151].Value = ((object)(Original_TinNo));
+                this.Adapter.UpdateCommand.Parameters[150].Value = 0;
+                this.Adapter.UpdateCommand.Parameters[151].Value = Original_TinNo;
             }
             if ((Original_CstNo == null)) {
-                this.Adapter.UpdateCommand.Parameters[152].Value = ((object)(1));
+                this.Adapter.UpdateCommand.Parameters[152].Value = 1;
                 this.Adapter.UpdateCommand.Parameters[153].Value = global::System.DBNull.Value;
             }
             else {
-                this.Adapter.UpdateCommand.Parameters[152].Value = ((object)(0));
-                this.Adapter.UpdateCommand.Parameters[153].Value = ((object)(Original_CstNo));
+                this.Adapter.UpdateCommand.Parameters[152].Value = 0;
+                this.Adapter.UpdateCommand.Parameters[153].Value = Original_CstNo;
             }
             if ((Original_EccNo == null)) {
-                this.Adapter.UpdateCommand.Parameters[154].Value = ((object)(1));
+                this.Adapter.UpdateCommand.Parameters[154].Value = 1;
                 this.Adapter.UpdateCommand.Parameters[155].Value = global::System.DBNull.Value;
             }
             else {
-                this.Adapter.UpdateCommand.Parameters[154].Value = ((object)(0));
-                this.Adapter.UpdateCommand.Parameters[155].Value = ((object)(Original_EccNo));
+                this.Adapter.UpdateCommand.Parameters[154].Value = 0;
+                this.Adapter.UpdateCommand.Parameters[155].Value = Original_EccNo;
             }
             if ((Original_Contactperson == null)) {
-                this.Adapter.UpdateCommand.Parameters[156].Value = ((object)(1));
+                this.Adapter.UpdateCommand.Parameters[156].Value = 1;
                 this.Adapter.UpdateCommand.Parameters[157].Value = global::System.DBNull.Value;
             }
             else {
-                this.Adapter.UpdateCommand.Parameters[156].Value = ((object)(0));
-                this.Adapter.UpdateCommand.Parameters[157].Value = ((object)(Original_Contactperson));
+                this.Adapter.UpdateCommand.Parameters[156].Value = 0;
+                this.Adapter.UpdateCommand.Parameters[157].Value = Original_Contactperson;
             }
             if ((Original_TaxNo == null)) {
-                this.Adapter.UpdateCommand.Parameters[158].Value = ((object)(1));
+                this.Adapter.UpdateCommand.Parameters[158].Value = 1;
                 this.Adapter.UpdateCommand.Parameters[159].Value = global::System.DBNull.Value;
             }
             else {
-                this.Adapter.UpdateCommand.Parameters[158].Value = ((object)(0));
-                this.Adapter.UpdateCommand.Parameters[159].Value = ((object)(Original_TaxNo));
+                this.Adapter.UpdateCommand.Parameters[158].Value = 0;
+                this.Adapter.UpdateCommand.Parameters[159].Value = Original_TaxNo;
             }
             if ((Original_faxNo == null)) {
-                this.Adapter.UpdateCommand.Parameters[160].Value = ((object)(1));
+                this.Adapter.UpdateCommand.Parameters[160].Value = 1;
                 this.Adapter.UpdateCommand.Parameters[161].Value = global::System.DBNull.Value;
             }
             else {
-                this.Adapter.UpdateCommand.Parameters[160].Value = ((object)(0));
-                this.Adapter.UpdateCommand.Parameters[161].Value = ((object)(Original_faxNo));
+                this.Adapter.UpdateCommand.Parameters[160].Value = 0;
+                this.Adapter.UpdateCommand.Parameters[161].Value = Original_faxNo;
             }
             if ((Original_Email == null)) {
                 throw new global::System.ArgumentNullException("Original_Email");
             }
             else {
-                this.Adapter.UpdateCommand.Parameters[162].Value = ((object)(Original_Email));
+                this.Adapter.UpdateCommand.Parameters[162].Value = Original_Email;
             }
             if ((Original_mid == null)) {
                 throw new global::System.ArgumentNullException("Original_mid");
             }
             else {
-                this.Adapter.UpdateCommand.Parameters[163].Value = ((object)(Original_mid));
+                this.Adapter.UpdateCommand.Parameters[163].Value = Original_mid;
             }
-            this.Adapter.UpdateCommand.Parameters[164].Value = ((object)(Original_PartyRefType));
+            this.Adapter.UpdateCommand.Parameters[164].Value = Original_PartyRefType;
             if ((Original_Prelation == null)) {
                 throw new global::System.ArgumentNullException("Original_Prelation");
             }
             else {
-                this.Adapter.UpdateCommand.Parameters[165].Value = ((object)(Original_Prelation));
+                this.Adapter.UpdateCommand.Parameters[165].Value = Original_Prelation;
             }
             if ((Original_CasteId == null)) {
-                this.Adapter.UpdateCommand.Parameters[166].Value = ((object)(1));
+                this.Adapter.UpdateCommand.Parameters[166].Value = 1;
                 this.Adapter.UpdateCommand.Parameters[167].Value = global::System.DBNull.Value;
             }
             else {
-                this.Adapter.UpdateCommand.Parameters[166].Value = ((object)(0));
-                this.Adapter.UpdateCommand.Parameters[167].Value = ((object)(Original_CasteId));
+                this.Adapter.UpdateCommand.Parameters[166].Value = 0;
+                this.Adapter.UpdateCommand.Parameters[167].Value = Original_CasteId;
             }
             if ((Original_MobileNo == null)) {
                 throw new global::System.ArgumentNullException("Original_MobileNo");
             }
             else {
-                this.Adapter.UpdateCommand.Parameters[168].Value = ((object)(Original_MobileNo));
+                this.Adapter.UpdateCommand.Parameters[168].Value = Original_MobileNo;
             }
             if ((Original_ResPhoneCode == null)) {
                 throw new global::System.ArgumentNullException("Original_ResPhoneCode");
             }
             else {
-                this.Adapter.UpdateCommand.Parameters[169].Value = ((object)(Original_ResPhoneCode));
+                this.Adapter.UpdateCommand.Parameters[169].Value = Original_ResPhoneCode;
             }
             if ((Original_ResPhoneNo == null)) {
                 throw new global::System.ArgumentNullException("Original_ResPhoneNo");
             }
             else {
-                this.Adapter.UpdateCommand.Parameters[170].Value = ((object)(Original_ResPhoneNo));
+                this.Adapter.UpdateCommand.Parameters[170].Value = Original_ResPhoneNo;
             }
             if ((Original_OfficePhoneCode == null)) {
                 throw new global::System.ArgumentNullException("Original_OfficePhoneCode");
             }
             else {
-                this.Adapter.UpdateCommand.Parameters[171].Value = ((object)(Original_OfficePhoneCode));
+                this.Adapter.UpdateCommand.Parameters[171].Value = Original_OfficePhoneCode;
             }
             if ((Original_OfficePhoneNo == null)) {
                 throw new global::System.ArgumentNullException("Original_OfficePhoneNo");
             }
             else {
-                this.Adapter.UpdateCommand.Parameters[172].Value = ((object)(Original_OfficePhoneNo));
+                this.Adapter.UpdateCommand.Parameters[172].Value = Original_OfficePhoneNo;
             }
             if ((Original_BirthDt.HasValue == true)) {
-                this.Adapter.UpdateCommand.Parameters[173].Value = ((object)(0));
-                this.Adapter.UpdateCommand.Parameters[174].Value = ((object)(Original_BirthDt.Value));
+                this.Adapter.UpdateCommand.Parameters[173].Value = 0;
+                this.Adapter.UpdateCommand.Parameters[174].Value = Original_BirthDt.Value;
             }
             else {
-                this.Adapter.UpdateCommand.Parameters[173].Value = ((object)(1));
+                this.Adapter.UpdateCommand.Parameters[173].Value = 1;
                 this.Adapter.UpdateCommand.Parameters[174].Value = global::System.DBNull.Value;
             }
             if ((Original_CategoryId == null)) {
-                this.Adapter.UpdateCommand.Parameters[175].Value = ((object)(1));
+                this.Adapter.UpdateCommand.Parameters[175].Value = 1;
                 this.Adapter.UpdateCommand.Parameters[176].Value = global::System.DBNull.Value;
             }
             else {
-                this.Adapter.UpdateCommand.Parameters[175].Value = ((object)(0));
-                this.Adapter.UpdateCommand.Parameters[176].Value = ((object)(Original_CategoryId));
+                this.Adapter.UpdateCommand.Parameters[175].Value = 0;
+                this.Adapter.UpdateCommand.Parameters[176].Value = Original_CategoryId;
             }
             if ((Original_salute == null)) {
                 throw new global::System.ArgumentNullException("Original_salute");
             }
             else {
-                this.Adapter.UpdateCommand.Parameters[177].Value = ((object)(Original_salute));
+                this.Adapter.UpdateCommand.Parameters[177].Value = Original_salute;
             }
-            this.Adapter.UpdateCommand.Parameters[178].Value = ((object)(Original_NoEntryType));
+            this.Adapter.UpdateCommand.Parameters[178].Value = Original_NoEntryType;
             if ((Original_RefAcmastId == null)) {
-                this.Adapter.UpdateCommand.Parameters[179].Value = ((object)(1));
+                this.Adapter.UpdateCommand.Parameters[179].Value = 1;
                 this.Adapter.UpdateCommand.Parameters[180].Value = global::System.DBNull.Value;
             }
             else {
-                this.Adapter.UpdateCommand.Parameters[179].Value = ((object)(0));
-                this.Adapter.UpdateCommand.Parameters[180].Value = ((object)(Original_RefAcmastId));
+                this.Adapter.UpdateCommand.Parameters[179].Value = 0;
+                this.Adapter.UpdateCommand.Parameters[180].Value = Original_RefAcmastId;
             }
             if ((Original_RefAcSubId == null)) {
-                this.Adapter.UpdateCommand.Parameters[181].Value = ((object)(1));
+                this.Adapter.UpdateCommand.Parameters[181].Value = 1;
                 this.Adapter.UpdateCommand.Parameters[182].Value = global::System.DBNull.Value;
             }
             else {
-                this.Adapter.UpdateCommand.Parameters[181].Value = ((object)(0));
-                this.Adapter.UpdateCommand.Parameters[182].Value = ((object)(Original_RefAcSubId));
+                this.Adapter.UpdateCommand.Parameters[181].Value = 0;
+                this.Adapter.UpdateCommand.Parameters[182].Value = Original_RefAcSubId;
             }
-            this.Adapter.UpdateCommand.Parameters[183].Value = ((object)(Original_isFromCenter));
+            this.Adapter.UpdateCommand.Parameters[183].Value = Original_isFromCenter;
             if ((Original_NoLocid == null)) {
-                this.Adapter.UpdateCommand.Parameters[184].Value = ((object)(1));
+                this.Adapter.UpdateCommand.Parameters[184].Value = 1;
                 this.Adapter.UpdateCommand.Parameters[185].Value = global::System.DBNull.Value;
             }
             else {
-                this.Adapter.UpdateCommand.Parameters[184].Value = ((object)(0));
-                this.Adapter.UpdateCommand.Parameters[185].Value = ((object)(Original_NoLocid));
+                this.Adapter.UpdateCommand.Parameters[184].Value = 0;
+                this.Adapter.UpdateCommand.Parameters[185].Value = Original_NoLocid;
             }
             if ((Original_sex == null)) {
                 throw new global::System.ArgumentNullException("Original_sex");
             }
             else {
-                this.Adapter.UpdateCommand.Parameters[186].Value = ((object)(Original_sex));
+                this.Adapter.UpdateCommand.Parameters[186].Value = Original_sex;
             }
             if ((Original_Grade == null)) {
                 throw new global::System.ArgumentNullException("Original_Grade");
             }
             else {
-                this.Adapter.UpdateCommand.Parameters[187].Value = ((object)(Original_Grade));
+                this.Adapter.UpdateCommand.Parameters[187].Value = Original_Grade;
             }
             if ((Original_KindId == null)) {
-                this.Adapter.UpdateCommand.Parameters[188].Value = ((object)(1));
+                this.Adapter.UpdateCommand.Parameters[188].Value = 1;
                 this.Adapter.UpdateCommand.Parameters[189].Value = global::System.DBNull.Value;
             }
             else {
-                this.Adapter.UpdateCommand.Parameters[188].Value = ((object)(0));
-                this.Adapter.UpdateCommand.Parameters[189].Value = ((object)(Original_KindId));
+                this.Adapter.UpdateCommand.Parameters[188].Value = 0;
+                this.Adapter.UpdateCommand.Parameters[189].Value = Original_KindId;
             }
             if ((Original_PhId == null)) {
                 throw new global::System.ArgumentNullException("Original_PhId");
             }
             else {
-                this.Adapter.UpdateCommand.Parameters[190].Value = ((object)(Original_PhId));
+                this.Adapter.UpdateCommand.Parameters[190].Value = Original_PhId;
             }
             if ((Original_AddToParty.HasValue == true)) {
-                this.Adapter.UpdateCommand.Parameters[191].Value = ((object)(0));
-                this.Adapter.UpdateCommand.Parameters[192].Value = ((object)(Original_AddToParty.Value));
+                this.Adapter.UpdateCommand.Parameters[191].Value = 0;
+                this.Adapter.UpdateCommand.Parameters[192].Value = Original_AddToParty.Value;
             }
             else {
-                this.Adapter.UpdateCommand.Parameters[191].Value = ((object)(1));
+                this.Adapter.UpdateCommand.Parameters[191].Value = 1;
                 this.Adapter.UpdateCommand.Parameters[192].Value = global::System.DBNull.Value;
             }
-            this.Adapter.UpdateCommand.Parameters[193].Value = ((object)(Original_IsClosed));
-            this.Adapter.UpdateCommand.Parameters[194].Value = ((object)(Original_DrCr));
+            this.Adapter.UpdateCommand.Parameters[193].Value = Original_IsClosed;
+            this.Adapter.UpdateCommand.Parameters[194].Value = Original_DrCr;
             if ((Original_Pzero == null)) {
                 throw new global::System.ArgumentNullException("Original_Pzero");
             }
             else {
-                this.Adapter.UpdateCommand.Parameters[195].Value = ((object)(Original_Pzero));
+                this.Adapter.UpdateCommand.Parameters[195].Value = Original_Pzero;
             }
             if ((Original_BillMastId == null)) {
-                this.Adapter.UpdateCommand.Parameters[196].Value = ((object)(1));
+                this.Adapter.UpdateCommand.Parameters[196].Value = 1;
                 this.Adapter.UpdateCommand.Parameters[197].Value = global::System.DBNull.Value;
             }
             else {
-                this.Adapter.UpdateCommand.Parameters[196].Value = ((object)(0));
-                this.Adapter.UpdateCommand.Parameters[197].Value = ((object)(Original_BillMastId));
+                this.Adapter.UpdateCommand.Parameters[196].Value = 0;
+                this.Adapter.UpdateCommand.Parameters[197].Value = Original_BillMastId;
             }
             if ((Original_PinMastId == null)) {
-                this.Adapter.UpdateCommand.Parameters[198].Value = ((object)(1));
+                this.Adapter.UpdateCommand.Parameters[198].Value = 1;
                 this.Adapter.UpdateCommand.Parameters[199].Value = global::System.DBNull.Value;
             }
             else {
-                this.Adapter.UpdateCommand.Parameters[198].Value = ((object)(0));
-                this.Adapter.UpdateCommand.Parameters[199].Value = ((object)(Original_PinMastId));
+                this.Adapter.UpdateCommand.Parameters[198].Value = 0;
+                this.Adapter.UpdateCommand.Parameters[199].Value = Original_PinMastId;
             }
             if ((Original_PanNo == null)) {
                 throw new global::System.ArgumentNullException("Original_PanNo");
             }
             else {
-                this.Adapter.UpdateCommand.Parameters[200].Value = ((object)(Original_PanNo));
+                this.Adapter.UpdateCommand.Parameters[200].Value = Original_PanNo;
             }
             if ((Original_NomastId == null)) {
-                this.Adapter.UpdateCommand.Parameters[201].Value = ((object)(1));
+                this.Adapter.UpdateCommand.Parameters[201].Value = 1;
                 this.Adapter.UpdateCommand.Parameters[202].Value = global::System.DBNull.Value;
             }
             else {
-                this.Adapter.UpdateCommand.Parameters[201].Value = ((object)(0));
-                this.Adapter.UpdateCommand.Parameters[202].Value = ((object)(Original_NomastId));
+                this.Adapter.UpdateCommand.Parameters[201].Value = 0;
+                this.Adapter.UpdateCommand.Parameters[202].Value = Original_NomastId;
             }
             if ((Original_MobileCode == null)) {
                 throw new global::System.ArgumentNullException("Original_MobileCode");
             }
             else {
-                this.Adapter.UpdateCommand.Parameters[203].Value = ((object)(Original_MobileCode));
+                this.Adapter.UpdateCommand.Parameters[203].Value = Original_MobileCode;
             }
             global::System.Data.ConnectionState previousConnectionState = this.Adapter.UpdateCommand.Connection.State;
             if (((this.Adapter.UpdateCommand.Connection.State & global::System.Data.ConnectionState.Open) 

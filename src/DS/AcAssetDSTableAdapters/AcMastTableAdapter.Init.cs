@@ -4,7 +4,7 @@ namespace Asset.DS.AcAssetDSTableAdapters {
     using System.Text;
 
     /// <summary>
-    /// The half of the AcMast table adapter that builds it: the connection and the Insert and
+    /// The part of the AcMast table adapter that builds it: the connection and the Insert and
     /// Update commands, made through Common.Settings.providerFactory with plain parameterised
     /// SQL, so they run on any provider that takes @name parameters. The parameter lists follow
     /// the column order of AcAssetDS.AcMastDataTable, which is the order in which Insert (86

@@ -49,7 +49,7 @@ namespace Asset.DS.AcAssetDSTableAdapters
             }
             else
             {
-                this.Adapter.InsertCommand.Parameters[0].Value = ((string)(AcMastId));
+                this.Adapter.InsertCommand.Parameters[0].Value = AcMastId;
             }
             if ((TNO == null))
             {
@@ -57,51 +57,51 @@ namespace Asset.DS.AcAssetDSTableAdapters
             }
             else
             {
-                this.Adapter.InsertCommand.Parameters[1].Value = ((string)(TNO));
+                this.Adapter.InsertCommand.Parameters[1].Value = TNO;
             }
             // Value-type arguments such as this int cannot be null, so they are copied straight
             // into their parameter without any check.
-            this.Adapter.InsertCommand.Parameters[2].Value = ((int)(SlNo));
+            this.Adapter.InsertCommand.Parameters[2].Value = SlNo;
             if ((Account == null))
             {
                 throw new global::System.ArgumentNullException("Account");
             }
             else
             {
-                this.Adapter.InsertCommand.Parameters[3].Value = ((string)(Account));
+                this.Adapter.InsertCommand.Parameters[3].Value = Account;
             }
-            this.Adapter.InsertCommand.Parameters[4].Value = ((int)(Type));
-            this.Adapter.InsertCommand.Parameters[5].Value = ((int)(BalSheet));
+            this.Adapter.InsertCommand.Parameters[4].Value = Type;
+            this.Adapter.InsertCommand.Parameters[5].Value = BalSheet;
             // Optional strings are sent as DBNull when null, so the column is stored as a database
             // NULL rather than an empty string. Passing an empty string instead stores an empty
             // value and does not count as missing.
             if ((AcSuperId == null))
             {
-                this.Adapter.InsertCommand.Parameters[6].Value = ((object)(global::System.DBNull.Value));
+                this.Adapter.InsertCommand.Parameters[6].Value = global::System.DBNull.Value;
             }
             else
             {
-                this.Adapter.InsertCommand.Parameters[6].Value = ((string)(AcSuperId));
+                this.Adapter.InsertCommand.Parameters[6].Value = AcSuperId;
             }
             if ((AcActId == null))
             {
-                this.Adapter.InsertCommand.Parameters[7].Value = ((object)(global::System.DBNull.Value));
+                this.Adapter.InsertCommand.Parameters[7].Value = global::System.DBNull.Value;
             }
             else
             {
-                this.Adapter.InsertCommand.Parameters[7].Value = ((string)(AcActId));
+                this.Adapter.InsertCommand.Parameters[7].Value = AcActId;
             }
             if ((AcParentId == null))
             {
-                this.Adapter.InsertCommand.Parameters[8].Value = ((object)(global::System.DBNull.Value));
+                this.Adapter.InsertCommand.Parameters[8].Value = global::System.DBNull.Value;
             }
             else
             {
-                this.Adapter.InsertCommand.Parameters[8].Value = ((string)(AcParentId));
+                this.Adapter.InsertCommand.Parameters[8].Value = AcParentId;
             }
-            this.Adapter.InsertCommand.Parameters[9].Value = ((int)(HasSubAc));
-            this.Adapter.InsertCommand.Parameters[10].Value = ((int)(LinkSub));
-            this.Adapter.InsertCommand.Parameters[11].Value = ((short)(Inveffect));
+            this.Adapter.InsertCommand.Parameters[9].Value = HasSubAc;
+            this.Adapter.InsertCommand.Parameters[10].Value = LinkSub;
+            this.Adapter.InsertCommand.Parameters[11].Value = Inveffect;
             // The prefix, the voucher number and the suffix are adjacent parameters 12 to 14.
             // Prefix and suffix are both required, while the voucher number is an int and
             // therefore always has a value.
@@ -111,24 +111,24 @@ namespace Asset.DS.AcAssetDSTableAdapters
             }
             else
             {
-                this.Adapter.InsertCommand.Parameters[12].Value = ((string)(Pfix));
+                this.Adapter.InsertCommand.Parameters[12].Value = Pfix;
             }
-            this.Adapter.InsertCommand.Parameters[13].Value = ((int)(Vcno));
+            this.Adapter.InsertCommand.Parameters[13].Value = Vcno;
             if ((Sfix == null))
             {
                 throw new global::System.ArgumentNullException("Sfix");
             }
             else
             {
-                this.Adapter.InsertCommand.Parameters[14].Value = ((string)(Sfix));
+                this.Adapter.InsertCommand.Parameters[14].Value = Sfix;
             }
             if ((PartyMastId == null))
             {
-                this.Adapter.InsertCommand.Parameters[15].Value = ((object)(global::System.DBNull.Value));
+                this.Adapter.InsertCommand.Parameters[15].Value = global::System.DBNull.Value;
             }
             else
             {
-                this.Adapter.InsertCommand.Parameters[15].Value = ((string)(PartyMastId));
+                this.Adapter.InsertCommand.Parameters[15].Value = PartyMastId;
             }
             if ((Name == null))
             {
@@ -136,7 +136,7 @@ namespace Asset.DS.AcAssetDSTableAdapters
             }
             else
             {
-                this.Adapter.InsertCommand.Parameters[16].Value = ((string)(Name));
+                this.Adapter.InsertCommand.Parameters[16].Value = Name;
             }
             if ((Pname == null))
             {
@@ -144,7 +144,7 @@ namespace Asset.DS.AcAssetDSTableAdapters
             }
             else
             {
-                this.Adapter.InsertCommand.Parameters[17].Value = ((string)(Pname));
+                this.Adapter.InsertCommand.Parameters[17].Value = Pname;
             }
             // All the address fields from the door number through the pin code, parameters 18 to
             // 23, are required. The village, area, occupation and designation ids that follow are
@@ -155,7 +155,7 @@ namespace Asset.DS.AcAssetDSTableAdapters
             }
             else
             {
-                this.Adapter.InsertCommand.Parameters[18].Value = ((string)(DoorNo));
+                this.Adapter.InsertCommand.Parameters[18].Value = DoorNo;
             }
             if ((Add1 == null))
             {
@@ -163,7 +163,7 @@ namespace Asset.DS.AcAssetDSTableAdapters
             }
             else
             {
-                this.Adapter.InsertCommand.Parameters[19].Value = ((string)(Add1));
+                this.Adapter.InsertCommand.Parameters[19].Value = Add1;
             }
             if ((Add2 == null))
             {
@@ -171,7 +171,7 @@ namespace Asset.DS.AcAssetDSTableAdapters
             }
             else
             {
-                this.Adapter.InsertCommand.Parameters[20].Value = ((string)(Add2));
+                this.Adapter.InsertCommand.Parameters[20].Value = Add2;
             }
             if ((Add3 == null))
             {
@@ -179,7 +179,7 @@ namespace Asset.DS.AcAssetDSTableAdapters
             }
             else
             {
-                this.Adapter.InsertCommand.Parameters[21].Value = ((string)(Add3));
+                this.Adapter.InsertCommand.Parameters[21].Value = Add3;
             }
             if ((Post == null))
             {
@@ -187,7 +187,7 @@ namespace Asset.DS.AcAssetDSTableAdapters
             }
             else
             {
-                this.Adapter.InsertCommand.Parameters[22].Value = ((string)(Post));
+                this.Adapter.InsertCommand.Parameters[22].Value = Post;
             }
             if ((PinCode == null))
             {
@@ -195,39 +195,39 @@ namespace Asset.DS.AcAssetDSTableAdapters
             }
             else
             {
-                this.Adapter.InsertCommand.Parameters[23].Value = ((string)(PinCode));
+                this.Adapter.InsertCommand.Parameters[23].Value = PinCode;
             }
             if ((VillageId == null))
             {
-                this.Adapter.InsertCommand.Parameters[24].Value = ((object)(global::System.DBNull.Value));
+                this.Adapter.InsertCommand.Parameters[24].Value = global::System.DBNull.Value;
             }
             else
             {
-                this.Adapter.InsertCommand.Parameters[24].Value = ((string)(VillageId));
+                this.Adapter.InsertCommand.Parameters[24].Value = VillageId;
             }
             if ((AreaId == null))
             {
-                this.Adapter.InsertCommand.Parameters[25].Value = ((object)(global::System.DBNull.Value));
+                this.Adapter.InsertCommand.Parameters[25].Value = global::System.DBNull.Value;
             }
             else
             {
-                this.Adapter.InsertCommand.Parameters[25].Value = ((string)(AreaId));
+                this.Adapter.InsertCommand.Parameters[25].Value = AreaId;
             }
             if ((OccupationId == null))
             {
-                this.Adapter.InsertCommand.Parameters[26].Value = ((object)(global::System.DBNull.Value));
+                this.Adapter.InsertCommand.Parameters[26].Value = global::System.DBNull.Value;
             }
             else
             {
-                this.Adapter.InsertCommand.Parameters[26].Value = ((string)(OccupationId));
+                this.Adapter.InsertCommand.Parameters[26].Value = OccupationId;
             }
             if ((DesignationId == null))
             {
-                this.Adapter.InsertCommand.Parameters[27].Value = ((object)(global::System.DBNull.Value));
+                this.Adapter.InsertCommand.Parameters[27].Value = global::System.DBNull.Value;
             }
             else
             {
-                this.Adapter.InsertCommand.Parameters[27].Value = ((string)(DesignationId));
+                this.Adapter.InsertCommand.Parameters[27].Value = DesignationId;
             }
             // The location id and the account field that follows it are required, whereas the UID
             // and UCID values after them are optional.
@@ -237,7 +237,7 @@ namespace Asset.DS.AcAssetDSTableAdapters
             }
             else
             {
-                this.Adapter.InsertCommand.Parameters[28].Value = ((string)(LocId));
+                this.Adapter.InsertCommand.Parameters[28].Value = LocId;
             }
             if ((Accountk == null))
             {
@@ -245,53 +245,53 @@ namespace Asset.DS.AcAssetDSTableAdapters
             }
             else
             {
-                this.Adapter.InsertCommand.Parameters[29].Value = ((string)(Accountk));
+                this.Adapter.InsertCommand.Parameters[29].Value = Accountk;
             }
             if ((UID == null))
             {
-                this.Adapter.InsertCommand.Parameters[30].Value = ((object)(global::System.DBNull.Value));
+                this.Adapter.InsertCommand.Parameters[30].Value = global::System.DBNull.Value;
             }
             else
             {
-                this.Adapter.InsertCommand.Parameters[30].Value = ((string)(UID));
+                this.Adapter.InsertCommand.Parameters[30].Value = UID;
             }
             if ((UCID == null))
             {
-                this.Adapter.InsertCommand.Parameters[31].Value = ((object)(global::System.DBNull.Value));
+                this.Adapter.InsertCommand.Parameters[31].Value = global::System.DBNull.Value;
             }
             else
             {
-                this.Adapter.InsertCommand.Parameters[31].Value = ((string)(UCID));
+                this.Adapter.InsertCommand.Parameters[31].Value = UCID;
             }
-            this.Adapter.InsertCommand.Parameters[32].Value = ((int)(isvatHead));
+            this.Adapter.InsertCommand.Parameters[32].Value = isvatHead;
             if ((vatClassId == null))
             {
-                this.Adapter.InsertCommand.Parameters[33].Value = ((object)(global::System.DBNull.Value));
+                this.Adapter.InsertCommand.Parameters[33].Value = global::System.DBNull.Value;
             }
             else
             {
-                this.Adapter.InsertCommand.Parameters[33].Value = ((string)(vatClassId));
+                this.Adapter.InsertCommand.Parameters[33].Value = vatClassId;
             }
-            this.Adapter.InsertCommand.Parameters[34].Value = ((short)(R));
-            this.Adapter.InsertCommand.Parameters[35].Value = ((short)(T));
+            this.Adapter.InsertCommand.Parameters[34].Value = R;
+            this.Adapter.InsertCommand.Parameters[35].Value = T;
             if ((BID == null))
             {
-                this.Adapter.InsertCommand.Parameters[36].Value = ((object)(global::System.DBNull.Value));
+                this.Adapter.InsertCommand.Parameters[36].Value = global::System.DBNull.Value;
             }
             else
             {
-                this.Adapter.InsertCommand.Parameters[36].Value = ((string)(BID));
+                this.Adapter.InsertCommand.Parameters[36].Value = BID;
             }
             // A nullable date becomes DBNull when it has no value. The null branch comes second
             // here, unlike the string checks, but the effect is the same: an absent date is stored
             // as NULL.
             if ((AcOpenDt.HasValue == true))
             {
-                this.Adapter.InsertCommand.Parameters[37].Value = ((System.DateTime)(AcOpenDt.Value));
+                this.Adapter.InsertCommand.Parameters[37].Value = AcOpenDt.Value;
             }
             else
             {
-                this.Adapter.InsertCommand.Parameters[37].Value = ((object)(global::System.DBNull.Value));
+                this.Adapter.InsertCommand.Parameters[37].Value = global::System.DBNull.Value;
             }
             // UN, UC and AP are required and throw when null, while the AID value that follows is
             // optional.
@@ -301,7 +301,7 @@ namespace Asset.DS.AcAssetDSTableAdapters
             }
             else
             {
-                this.Adapter.InsertCommand.Parameters[38].Value = ((string)(UN));
+                this.Adapter.InsertCommand.Parameters[38].Value = UN;
             }
             if ((UC == null))
             {
@@ -309,7 +309,7 @@ namespace Asset.DS.AcAssetDSTableAdapters
             }
             else
             {
-                this.Adapter.InsertCommand.Parameters[39].Value = ((string)(UC));
+                this.Adapter.InsertCommand.Parameters[39].Value = UC;
             }
             if ((AP == null))
             {
@@ -317,82 +317,82 @@ namespace Asset.DS.AcAssetDSTableAdapters
             }
             else
             {
-                this.Adapter.InsertCommand.Parameters[40].Value = ((string)(AP));
+                this.Adapter.InsertCommand.Parameters[40].Value = AP;
             }
             if ((AID == null))
             {
-                this.Adapter.InsertCommand.Parameters[41].Value = ((object)(global::System.DBNull.Value));
+                this.Adapter.InsertCommand.Parameters[41].Value = global::System.DBNull.Value;
             }
             else
             {
-                this.Adapter.InsertCommand.Parameters[41].Value = ((string)(AID));
+                this.Adapter.InsertCommand.Parameters[41].Value = AID;
             }
             // EDT and CDT are non-nullable DateTime values, so they are always sent. A default
             // DateTime.MinValue would be passed through unchanged, and a SQL datetime column may
             // reject it because it falls outside that type's range.
-            this.Adapter.InsertCommand.Parameters[42].Value = ((System.DateTime)(EDT));
-            this.Adapter.InsertCommand.Parameters[43].Value = ((int)(BillToBill));
-            this.Adapter.InsertCommand.Parameters[44].Value = ((int)(QuickAdd));
-            this.Adapter.InsertCommand.Parameters[45].Value = ((int)(ShrinkType));
-            this.Adapter.InsertCommand.Parameters[46].Value = ((decimal)(PrintOrder));
-            this.Adapter.InsertCommand.Parameters[47].Value = ((System.DateTime)(CDT));
+            this.Adapter.InsertCommand.Parameters[42].Value = EDT;
+            this.Adapter.InsertCommand.Parameters[43].Value = BillToBill;
+            this.Adapter.InsertCommand.Parameters[44].Value = QuickAdd;
+            this.Adapter.InsertCommand.Parameters[45].Value = ShrinkType;
+            this.Adapter.InsertCommand.Parameters[46].Value = PrintOrder;
+            this.Adapter.InsertCommand.Parameters[47].Value = CDT;
             if ((SecId == null))
             {
-                this.Adapter.InsertCommand.Parameters[48].Value = ((object)(global::System.DBNull.Value));
+                this.Adapter.InsertCommand.Parameters[48].Value = global::System.DBNull.Value;
             }
             else
             {
-                this.Adapter.InsertCommand.Parameters[48].Value = ((string)(SecId));
+                this.Adapter.InsertCommand.Parameters[48].Value = SecId;
             }
             // The tax registration numbers, the contact person and the fax number are all
             // optional. Email and mid, which follow them, are required.
             if ((TinNo == null))
             {
-                this.Adapter.InsertCommand.Parameters[49].Value = ((object)(global::System.DBNull.Value));
+                this.Adapter.InsertCommand.Parameters[49].Value = global::System.DBNull.Value;
             }
             else
             {
-                this.Adapter.InsertCommand.Parameters[49].Value = ((string)(TinNo));
+                this.Adapter.InsertCommand.Parameters[49].Value = TinNo;
             }
             if ((CstNo == null))
             {
-                this.Adapter.InsertCommand.Parameters[50].Value = ((object)(global::System.DBNull.Value));
+                this.Adapter.InsertCommand.Parameters[50].Value = global::System.DBNull.Value;
             }
             else
             {
-                this.Adapter.InsertCommand.Parameters[50].Value = ((string)(CstNo));
+                this.Adapter.InsertCommand.Parameters[50].Value = CstNo;
             }
             if ((EccNo == null))
             {
-                this.Adapter.InsertCommand.Parameters[51].Value = ((object)(global::System.DBNull.Value));
+                this.Adapter.InsertCommand.Parameters[51].Value = global::System.DBNull.Value;
             }
             else
             {
-                this.Adapter.InsertCommand.Parameters[51].Value = ((string)(EccNo));
+                this.Adapter.InsertCommand.Parameters[51].Value = EccNo;
             }
             if ((Contactperson == null))
             {
-                this.Adapter.InsertCommand.Parameters[52].Value = ((object)(global::System.DBNull.Value));
+                this.Adapter.InsertCommand.Parameters[52].Value = global::System.DBNull.Value;
             }
             else
             {
-                this.Adapter.InsertCommand.Parameters[52].Value = ((string)(Contactperson));
+                this.Adapter.InsertCommand.Parameters[52].Value = Contactperson;
             }
             if ((TaxNo == null))
             {
-                this.Adapter.InsertCommand.Parameters[53].Value = ((object)(global::System.DBNull.Value));
+                this.Adapter.InsertCommand.Parameters[53].Value = global::System.DBNull.Value;
             }
             else
             {
-                this.Adapter.InsertCommand.Parameters[53].Value = ((string)(TaxNo));
+                this.Adapter.InsertCommand.Parameters[53].Value = TaxNo;
             }
             if ((faxNo == null))
             {
-                this.Adapter.InsertCommand.Parameters[54].Value = ((object)(global::System.DBNull.Value));
+                this.Adapter.InsertCommand.Parameters[54].Value = global::System.DBNull.Value;
             }
             else
             {
-                this.Adapter.InsertCommand.Parameters[54].Value = ((string)(faxNo));
+                this.Adapter.InsertCommand.Parameters[54].Value = faxNo;
             }
             if ((Email == null))
             {
@@ -400,7 +400,7 @@ namespace Asset.DS.AcAssetDSTableAdapters
             }
             else
             {
-                this.Adapter.InsertCommand.Parameters[55].Value = ((string)(Email));
+                this.Adapter.InsertCommand.Parameters[55].Value = Email;
             }
             if ((mid == null))
             {
@@ -408,24 +408,24 @@ namespace Asset.DS.AcAssetDSTableAdapters
             }
             else
             {
-                this.Adapter.InsertCommand.Parameters[56].Value = ((string)(mid));
+                this.Adapter.InsertCommand.Parameters[56].Value = mid;
             }
-            this.Adapter.InsertCommand.Parameters[57].Value = ((short)(PartyRefType));
+            this.Adapter.InsertCommand.Parameters[57].Value = PartyRefType;
             if ((Prelation == null))
             {
                 throw new global::System.ArgumentNullException("Prelation");
             }
             else
             {
-                this.Adapter.InsertCommand.Parameters[58].Value = ((string)(Prelation));
+                this.Adapter.InsertCommand.Parameters[58].Value = Prelation;
             }
             if ((CasteId == null))
             {
-                this.Adapter.InsertCommand.Parameters[59].Value = ((object)(global::System.DBNull.Value));
+                this.Adapter.InsertCommand.Parameters[59].Value = global::System.DBNull.Value;
             }
             else
             {
-                this.Adapter.InsertCommand.Parameters[59].Value = ((string)(CasteId));
+                this.Adapter.InsertCommand.Parameters[59].Value = CasteId;
             }
             // Mobile and phone fields are all required. Callers with no number must pass an empty
             // string, not null.
@@ -435,7 +435,7 @@ namespace Asset.DS.AcAssetDSTableAdapters
             }
             else
             {
-                this.Adapter.InsertCommand.Parameters[60].Value = ((string)(MobileNo));
+                this.Adapter.InsertCommand.Parameters[60].Value = MobileNo;
             }
             if ((ResPhoneCode == null))
             {
@@ -443,7 +443,7 @@ namespace Asset.DS.AcAssetDSTableAdapters
             }
             else
             {
-                this.Adapter.InsertCommand.Parameters[61].Value = ((string)(ResPhoneCode));
+                this.Adapter.InsertCommand.Parameters[61].Value = ResPhoneCode;
             }
             if ((ResPhoneNo == null))
             {
@@ -451,7 +451,7 @@ namespace Asset.DS.AcAssetDSTableAdapters
             }
             else
             {
-                this.Adapter.InsertCommand.Parameters[62].Value = ((string)(ResPhoneNo));
+                this.Adapter.InsertCommand.Parameters[62].Value = ResPhoneNo;
             }
             if ((OfficePhoneCode == null))
             {
@@ -459,7 +459,7 @@ namespace Asset.DS.AcAssetDSTableAdapters
             }
             else
             {
-                this.Adapter.InsertCommand.Parameters[63].Value = ((string)(OfficePhoneCode));
+                this.Adapter.InsertCommand.Parameters[63].Value = OfficePhoneCode;
             }
             if ((OfficePhoneNo == null))
             {
@@ -467,23 +467,23 @@ namespace Asset.DS.AcAssetDSTableAdapters
             }
             else
             {
-                this.Adapter.InsertCommand.Parameters[64].Value = ((string)(OfficePhoneNo));
+                this.Adapter.InsertCommand.Parameters[64].Value = OfficePhoneNo;
             }
             if ((BirthDt.HasValue == true))
             {
-                this.Adapter.InsertCommand.Parameters[65].Value = ((System.DateTime)(BirthDt.Value));
+                this.Adapter.InsertCommand.Parameters[65].Value = BirthDt.Value;
             }
             else
             {
-                this.Adapter.InsertCommand.Parameters[65].Value = ((object)(global::System.DBNull.Value));
+                this.Adapter.InsertCommand.Parameters[65].Value = global::System.DBNull.Value;
             }
             if ((CategoryId == null))
             {
-                this.Adapter.InsertCommand.Parameters[66].Value = ((object)(global::System.DBNull.Value));
+                this.Adapter.InsertCommand.Parameters[66].Value = global::System.DBNull.Value;
             }
             else
             {
-                this.Adapter.InsertCommand.Parameters[66].Value = ((string)(CategoryId));
+                this.Adapter.InsertCommand.Parameters[66].Value = CategoryId;
             }
             if ((salute == null))
             {
@@ -491,33 +491,33 @@ namespace Asset.DS.AcAssetDSTableAdapters
             }
             else
             {
-                this.Adapter.InsertCommand.Parameters[67].Value = ((string)(salute));
+                this.Adapter.InsertCommand.Parameters[67].Value = salute;
             }
-            this.Adapter.InsertCommand.Parameters[68].Value = ((short)(NoEntryType));
+            this.Adapter.InsertCommand.Parameters[68].Value = NoEntryType;
             if ((RefAcmastId == null))
             {
-                this.Adapter.InsertCommand.Parameters[69].Value = ((object)(global::System.DBNull.Value));
+                this.Adapter.InsertCommand.Parameters[69].Value = global::System.DBNull.Value;
             }
             else
             {
-                this.Adapter.InsertCommand.Parameters[69].Value = ((string)(RefAcmastId));
+                this.Adapter.InsertCommand.Parameters[69].Value = RefAcmastId;
             }
             if ((RefAcSubId == null))
             {
-                this.Adapter.InsertCommand.Parameters[70].Value = ((object)(global::System.DBNull.Value));
+                this.Adapter.InsertCommand.Parameters[70].Value = global::System.DBNull.Value;
             }
             else
             {
-                this.Adapter.InsertCommand.Parameters[70].Value = ((string)(RefAcSubId));
+                this.Adapter.InsertCommand.Parameters[70].Value = RefAcSubId;
             }
-            this.Adapter.InsertCommand.Parameters[71].Value = ((int)(isFromCenter));
+            this.Adapter.InsertCommand.Parameters[71].Value = isFromCenter;
             if ((NoLocid == null))
             {
-                this.Adapter.InsertCommand.Parameters[72].Value = ((object)(global::System.DBNull.Value));
+                this.Adapter.InsertCommand.Parameters[72].Value = global::System.DBNull.Value;
             }
             else
             {
-                this.Adapter.InsertCommand.Parameters[72].Value = ((string)(NoLocid));
+                this.Adapter.InsertCommand.Parameters[72].Value = NoLocid;
             }
             if ((sex == null))
             {
@@ -525,7 +525,7 @@ namespace Asset.DS.AcAssetDSTableAdapters
             }
             else
             {
-                this.Adapter.InsertCommand.Parameters[73].Value = ((string)(sex));
+                this.Adapter.InsertCommand.Parameters[73].Value = sex;
             }
             if ((Grade == null))
             {
@@ -533,15 +533,15 @@ namespace Asset.DS.AcAssetDSTableAdapters
             }
             else
             {
-                this.Adapter.InsertCommand.Parameters[74].Value = ((string)(Grade));
+                this.Adapter.InsertCommand.Parameters[74].Value = Grade;
             }
             if ((KindId == null))
             {
-                this.Adapter.InsertCommand.Parameters[75].Value = ((object)(global::System.DBNull.Value));
+                this.Adapter.InsertCommand.Parameters[75].Value = global::System.DBNull.Value;
             }
             else
             {
-                this.Adapter.InsertCommand.Parameters[75].Value = ((string)(KindId));
+                this.Adapter.InsertCommand.Parameters[75].Value = KindId;
             }
             if ((PhId == null))
             {
@@ -549,42 +549,42 @@ namespace Asset.DS.AcAssetDSTableAdapters
             }
             else
             {
-                this.Adapter.InsertCommand.Parameters[76].Value = ((string)(PhId));
+                this.Adapter.InsertCommand.Parameters[76].Value = PhId;
             }
             // AddToParty is a nullable short, so a missing value is stored as NULL rather than 0.
             if ((AddToParty.HasValue == true))
             {
-                this.Adapter.InsertCommand.Parameters[77].Value = ((short)(AddToParty.Value));
+                this.Adapter.InsertCommand.Parameters[77].Value = AddToParty.Value;
             }
             else
             {
-                this.Adapter.InsertCommand.Parameters[77].Value = ((object)(global::System.DBNull.Value));
+                this.Adapter.InsertCommand.Parameters[77].Value = global::System.DBNull.Value;
             }
-            this.Adapter.InsertCommand.Parameters[78].Value = ((short)(IsClosed));
-            this.Adapter.InsertCommand.Parameters[79].Value = ((int)(DrCr));
+            this.Adapter.InsertCommand.Parameters[78].Value = IsClosed;
+            this.Adapter.InsertCommand.Parameters[79].Value = DrCr;
             if ((Pzero == null))
             {
                 throw new global::System.ArgumentNullException("Pzero");
             }
             else
             {
-                this.Adapter.InsertCommand.Parameters[80].Value = ((string)(Pzero));
+                this.Adapter.InsertCommand.Parameters[80].Value = Pzero;
             }
             if ((BillMastId == null))
             {
-                this.Adapter.InsertCommand.Parameters[81].Value = ((object)(global::System.DBNull.Value));
+                this.Adapter.InsertCommand.Parameters[81].Value = global::System.DBNull.Value;
             }
             else
             {
-                this.Adapter.InsertCommand.Parameters[81].Value = ((string)(BillMastId));
+                this.Adapter.InsertCommand.Parameters[81].Value = BillMastId;
             }
             if ((PinMastId == null))
             {
-                this.Adapter.InsertCommand.Parameters[82].Value = ((object)(global::System.DBNull.Value));
+                this.Adapter.InsertCommand.Parameters[82].Value = global::System.DBNull.Value;
             }
             else
             {
-                this.Adapter.InsertCommand.Parameters[82].Value = ((string)(PinMastId));
+                this.Adapter.InsertCommand.Parameters[82].Value = PinMastId;
             }
             // The PAN number is required, unlike the other tax identifiers above, which are stored
             // as NULL when absent.
@@ -594,15 +594,15 @@ namespace Asset.DS.AcAssetDSTableAdapters
             }
             else
             {
-                this.Adapter.InsertCommand.Parameters[83].Value = ((string)(PanNo));
+                this.Adapter.InsertCommand.Parameters[83].Value = PanNo;
             }
             if ((NomastId == null))
             {
-                this.Adapter.InsertCommand.Parameters[84].Value = ((object)(global::System.DBNull.Value));
+                this.Adapter.InsertCommand.Parameters[84].Value = global::System.DBNull.Value;
             }
             else
             {
-                this.Adapter.InsertCommand.Parameters[84].Value = ((string)(NomastId));
+                this.Adapter.InsertCommand.Parameters[84].Value = NomastId;
             }
             // MobileCode fills the last parameter, index 85, so the command is expected to carry
             // 86 parameters in total.
@@ -612,7 +612,7 @@ namespace Asset.DS.AcAssetDSTableAdapters
             }
             else
             {
-                this.Adapter.InsertCommand.Parameters[85].Value = ((string)(MobileCode));
+                this.Adapter.InsertCommand.Parameters[85].Value = MobileCode;
             }
             // The connection's state is captured before it might be opened, so the finally block
             // can tell whether this method opened it. A connection the caller already had open is
@@ -630,8 +630,7 @@ namespace Asset.DS.AcAssetDSTableAdapters
                 // The return value is the count of rows the insert command reports as affected.
                 // For a plain single-row insert this is normally 1, but triggers or the command's
                 // own text can change the count, so callers should not assume exactly 1.
-                int returnValue = this.Adapter.InsertCommand.ExecuteNonQuery();
-                return returnValue;
+                return this.Adapter.InsertCommand.ExecuteNonQuery();
             }
             finally
             {
