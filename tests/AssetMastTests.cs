@@ -8,11 +8,11 @@ namespace Asset.Tests
 {
 	public class AssetMastTests
 	{
-		string loc = TestDb.NewLocation("HB"), head, headNoMast, distNoMast, classID;
+		string loc = TestDb.NewLocation("HB"), head, distNoMast, classID;
 
 		public AssetMastTests()
 		{
-			head = AssetAccountsTests.NewHead(loc, "#FANDF", "A", out headNoMast);
+			head = AssetAccountsTests.NewHead(loc, "#FANDF", "A", out _);
 			distNoMast = AssetAccountsTests.NewNoMast(null, loc, "D");
 			string group = TestDb.Id("G");
 			classID = TestDb.Id("C");

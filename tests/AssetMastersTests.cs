@@ -124,21 +124,21 @@ namespace Asset.Tests
 		public void AssetGroupAndClassChecksRefuseBadEntries()
 		{
 			AssetClass br = new AssetClass();
-			string a = TestDb.Id("AC");
+			string account = TestDb.Id("AC");
 			AssetClassDS grp = new AssetClassDS();
-			string grpID = (string)NewClass(grp, "Grp " + a, 1, "", a)["AssetClassID"];
+			string grpID = (string)NewClass(grp, "Grp " + account, 1, "", account)["AssetClassID"];
 			Assert.True(br.insert(grp, new ErrorData(), "#astgrp"));
 
 			ErrorData errors = new ErrorData();
-			Assert.False(br.insert(NewDs(new AssetClassDS(), "grp " + a, (string)null), errors, "#astgrp"));
+			Assert.False(br.insert(NewDs(new AssetClassDS(), "grp " + account, (string)null), errors, "#astgrp"));
 			Assert.Equal(new[] { "Duplicate Asset Class Name", "Please select the account" }, errors.Messages);
 			errors = new ErrorData();
-			Assert.False(br.insert(NewDs(new AssetClassDS(), "Other " + a, a, a), errors, "#astgrp"));
+			Assert.False(br.insert(NewDs(new AssetClassDS(), "Other " + account, account, account), errors, "#astgrp"));
 			Assert.Equal(new[] { "Control A/c repeated, Please select unique account" }, errors.Messages);
 
 			// a group is refused while a Type 2 entry has it as parent; a class while an AcAsset uses it
 			AssetClassDS child = new AssetClassDS();
-			string childID = (string)NewClass(child, "Sub " + a, 2, grpID)["AssetClassID"];
+			string childID = (string)NewClass(child, "Sub " + account, 2, grpID)["AssetClassID"];
 			Assert.True(br.insert(child, new ErrorData(), "#astcls"));
 			br.fillByID(grp = new AssetClassDS(), grpID);
 			Assert.False(br.delete(grp, errors = new ErrorData(), "#astgrp"));

@@ -46,8 +46,8 @@ namespace Asset.Tests
 		[Fact]
 		public void VoucherAssetLinesAndTheirVoucherRowsArePreparedAndPosted()
 		{
-			string[] a = NewAsset("01/04/2023", 6000m, 4000m);
-			string head = a[0], sub = a[1], fund = TestDb.Id("A"), depAc = TestDb.Id("A"), diff = TestDb.Id("A"), vo = TestDb.Id("V");
+			string[] asset = NewAsset("01/04/2023", 6000m, 4000m);
+			string head = asset[0], sub = asset[1], fund = TestDb.Id("A"), depAc = TestDb.Id("A"), diff = TestDb.Id("A"), vo = TestDb.Id("V");
 			foreach (string[] e in new[] { new[] { "#DEP-FUND", fund }, new[] { "#DEPRECIATION", depAc }, new[] { "#ASSETDIFFDR", diff } })
 				TestDb.Exec("INSERT INTO ElementAc (AcHeadId, ElementId, AcMastId) VALUES (@p0, @p1, @p2)", head, e[0], e[1]);
 
@@ -60,14 +60,14 @@ namespace Asset.Tests
 
 			VoAssetDet det = new VoAssetDet();
 			det.voAssetDetChildRows.Add(new VoAssetDetChilds { VoAssetDetID = kept["VoAssetDetId"].ToString(), voMastID = vo, acmastId = head, acHeadId = head,
-				acSubId = sub, strAssetItemID = a[2], amount = 6000m, DepAmount = 500m, FundAmount = 500m, drcrType = 1 });
+				acSubId = sub, strAssetItemID = asset[2], amount = 6000m, DepAmount = 500m, FundAmount = 500m, drcrType = 1 });
 			det.voAssetDetChildRows.Add(new VoAssetDetChilds { voMastID = vo, acmastId = head, acHeadId = head,
-				acSubId = sub, strAssetItemID = a[3], amount = 4000m, DepAmount = 300m, FundAmount = 300m, drcrType = 1 });
+				acSubId = sub, strAssetItemID = asset[3], amount = 4000m, DepAmount = 300m, FundAmount = 300m, drcrType = 1 });
 			det.prepareAssetDet(ds, det, true);
 
 			// Debit lines: the amount to Dr, the depreciation to DepCr, and (with a VoAssetExtra row) the fund to FundCr.
 			string[] cols = { "AssetItemId", "Dr", "Cr", "DepDr", "DepCr", "FundDr", "FundCr" };
-			Assert.Equal(new[] { a[2] + " 6000 0 0 500 0 500", a[3] + " 4000 0 0 300 0 300" }, ds.Tables["VoAssetDet"].Rows.Cast<DataRow>().Select(r => Line(r, cols)));
+			Assert.Equal(new[] { asset[2] + " 6000 0 0 500 0 500", asset[3] + " 4000 0 0 300 0 300" }, ds.Tables["VoAssetDet"].Rows.Cast<DataRow>().Select(r => Line(r, cols)));
 			// The stale row is gone; the sums go to the asset, fund, depreciation and difference accounts.
 			Assert.Equal(new[] { head + " 10000 0 #BY", fund + " 0 800 #TO", depAc + " 0 800 #TO", diff + " 0 200 #TO" },
 				ds.Tables["Voucher"].Rows.Cast<DataRow>().Select(r => Line(r, "AcMastId", "Dr", "Cr", "PrefixId")));
@@ -77,10 +77,10 @@ namespace Asset.Tests
 			ds.Tables.Remove("Vomast");
 			new DataBase().postanyway(ds, EntryEnum.insert);
 
-			Assert.Equal(6000m, det.getBookValueByAssetItemID(a[2], "31/03/2024"));
-			Assert.Equal(-300m, det.getAssetFundValueByAssetItemID(a[3], "31/03/2024", "other"));
-			Assert.Equal(0m, det.getAssetFundValueByAssetItemID(a[3], "31/03/2024", vo));
-			Assert.Equal("D2", det.getAssetItemByAssetItemId(a[3]).Tables[0].Rows[0]["DistNo"]);
+			Assert.Equal(6000m, det.getBookValueByAssetItemID(asset[2], "31/03/2024"));
+			Assert.Equal(-300m, det.getAssetFundValueByAssetItemID(asset[3], "31/03/2024", "other"));
+			Assert.Equal(0m, det.getAssetFundValueByAssetItemID(asset[3], "31/03/2024", vo));
+			Assert.Equal("D2", det.getAssetItemByAssetItemId(asset[3]).Tables[0].Rows[0]["DistNo"]);
 			Assert.Contains(det.getVoucherIdByVoMastAcSubId(sub), ds.Tables["Voucher"].Select().Select(r => r["VoucherId"]));
 			Assert.Equal(2, det.getAssetItemByAcMastID(sub).Tables[0].Rows.Count);
 			Assert.Equal(sub, det.GetAllAssetItem("AssetItem.AcMastID = '" + sub + "'").Tables[0].Rows[1]["Account"]);
@@ -93,12 +93,12 @@ namespace Asset.Tests
 		{
 			// A write-back of 1,000 on a credit voucher: the fund is debited 1,000, the
 			// depreciation credited 1,000.
-			string[] a = NewAsset("01/04/2023", 6000m);
+			string[] asset = NewAsset("01/04/2023", 6000m);
 			string vo = TestDb.Id("V");
-			DataSet ds = VoucherDataSet(vo, a[0], 2);
+			DataSet ds = VoucherDataSet(vo, asset[0], 2);
 			VoAssetDet det = new VoAssetDet();
-			det.voAssetDetChildRows.Add(new VoAssetDetChilds { voMastID = vo, acmastId = a[0], acHeadId = a[0],
-				acSubId = a[1], strAssetItemID = a[2], DepAmount = -1000m, FundAmount = -1000m, drcrType = 2 });
+			det.voAssetDetChildRows.Add(new VoAssetDetChilds { voMastID = vo, acmastId = asset[0], acHeadId = asset[0],
+				acSubId = asset[1], strAssetItemID = asset[2], DepAmount = -1000m, FundAmount = -1000m, drcrType = 2 });
 			det.prepareAssetDet(ds, det, true);
 
 			Assert.Equal("0 0 0 1000 1000 0", Line(ds.Tables["VoAssetDet"].Rows[0], "Dr", "Cr", "DepDr", "DepCr", "FundDr", "FundCr"));
@@ -111,61 +111,61 @@ namespace Asset.Tests
 			// A debit voucher prepared by another VoAssetDet: 6,000 in and 1,000 out on one account
 			// net to a 5,000 debit, the fund 500 - 200 to 300, the depreciation 500 - 200 to 300;
 			// a line with no sub-account still makes its own voucher row.
-			string[] a = NewAsset("01/04/2023", 6000m, 1000m);
+			string[] asset = NewAsset("01/04/2023", 6000m, 1000m);
 			string vo = TestDb.Id("V");
-			DataSet ds = VoucherDataSet(vo, a[0], 1);
+			DataSet ds = VoucherDataSet(vo, asset[0], 1);
 			VoAssetDet det = new VoAssetDet();
-			det.voAssetDetChildRows.Add(new VoAssetDetChilds { voMastID = vo, acmastId = a[0], acHeadId = a[0], acSubId = a[1],
-				strAssetItemID = a[2], amount = 6000m, DepAmount = 500m, FundAmount = 500m, drcrType = 1 });
-			det.voAssetDetChildRows.Add(new VoAssetDetChilds { voMastID = vo, acmastId = a[0], acHeadId = a[0], acSubId = a[1],
-				strAssetItemID = a[3], amount = -1000m, DepAmount = -200m, FundAmount = -200m, drcrType = 1 });
-			det.voAssetDetChildRows.Add(new VoAssetDetChilds { voMastID = vo, acmastId = a[0], acHeadId = a[0], strAssetItemID = a[2], amount = 2000m, drcrType = 1 });
+			det.voAssetDetChildRows.Add(new VoAssetDetChilds { voMastID = vo, acmastId = asset[0], acHeadId = asset[0], acSubId = asset[1],
+				strAssetItemID = asset[2], amount = 6000m, DepAmount = 500m, FundAmount = 500m, drcrType = 1 });
+			det.voAssetDetChildRows.Add(new VoAssetDetChilds { voMastID = vo, acmastId = asset[0], acHeadId = asset[0], acSubId = asset[1],
+				strAssetItemID = asset[3], amount = -1000m, DepAmount = -200m, FundAmount = -200m, drcrType = 1 });
+			det.voAssetDetChildRows.Add(new VoAssetDetChilds { voMastID = vo, acmastId = asset[0], acHeadId = asset[0], strAssetItemID = asset[2], amount = 2000m, drcrType = 1 });
 			new VoAssetDet().prepareAssetDet(ds, det, true);
 
-			Assert.Equal(new[] { a[1] + " 5000 0", a[1] + " 300 0", a[1] + " 0 300", " 2000 0" },
+			Assert.Equal(new[] { asset[1] + " 5000 0", asset[1] + " 300 0", asset[1] + " 0 300", " 2000 0" },
 				ds.Tables["Voucher"].Rows.Cast<DataRow>().Select(r => r["AcSubId"] + " " + Line(r, "Dr", "Cr")));
 		}
 
 		[Fact]
 		public void ReportsShowOpeningMovementsDepreciationAndValueAtEnd()
 		{
-			string[] a = NewAsset("01/04/2022", 100000m, 50000m);
-			AssetEntries.Post(a, 1, "01/04/2022", "APR", 100000m, 0);
-			AssetEntries.Post(a, 2, "01/04/2022", "APR", 50000m, 0);
-			AssetEntries.Post(a, 1, "31/03/2023", "DEP", 0, 0, 10000m);
-			AssetEntries.Post(a, 2, "31/03/2023", "DEP", 0, 0, 5000m);
-			AssetEntries.Post(a, 1, "01/10/2023", "AA", 20000m, 0);
-			AssetEntries.Post(a, 2, "01/12/2023", "AS", 0, 30000m);
-			AssetEntries.Post(a, 2, "01/01/2024", "AD", 0, 15000m);
-			AssetEntries.Post(a, 1, "31/03/2024", "DEP", 0, 0, 11000m);
+			string[] asset = NewAsset("01/04/2022", 100000m, 50000m);
+			AssetEntries.Post(asset, 1, "01/04/2022", "APR", 100000m, 0);
+			AssetEntries.Post(asset, 2, "01/04/2022", "APR", 50000m, 0);
+			AssetEntries.Post(asset, 1, "31/03/2023", "DEP", 0, 0, 10000m);
+			AssetEntries.Post(asset, 2, "31/03/2023", "DEP", 0, 0, 5000m);
+			AssetEntries.Post(asset, 1, "01/10/2023", "AA", 20000m, 0);
+			AssetEntries.Post(asset, 2, "01/12/2023", "AS", 0, 30000m);
+			AssetEntries.Post(asset, 2, "01/01/2024", "AD", 0, 15000m);
+			AssetEntries.Post(asset, 1, "31/03/2024", "DEP", 0, 0, 11000m);
 			AssetQueryDB q = new AssetQueryDB();
-			string head = "'" + a[0] + "'", before = "Dt < '01/04/2023'", year = "Dt between '01/04/2023' and '31/03/2024'";
+			string head = "'" + asset[0] + "'", before = "Dt < '01/04/2023'", year = "Dt between '01/04/2023' and '31/03/2024'";
 
 			// Item 1: cost 100,000, fund 10,000 so 90,000 at the start; adds 20,000, is charged
 			// 11,000: 99,000 at the end. Item 2: 45,000 at the start, sold for 30,000 and 15,000
 			// disposed of: nothing left.
 			string[] cols = { "OriginalCost", "DepOpg", "WDValueOpg", "Addition", "SalesValue", "DisposeValue", "DepCurrent", "DepTotal", "ValueAtEnd" };
 			DataTable items = q.getAssetItemTranData(year, "1=1", head, before).Tables[0];
-			Assert.Equal("100000 10000 90000 20000 0 0 11000 21000 99000", Line(items.Select("AssetItemID = '" + a[2] + "'")[0], cols));
-			Assert.Equal("50000 5000 45000 0 30000 15000 0 5000 0", Line(items.Select("AssetItemID = '" + a[3] + "'")[0], cols));
+			Assert.Equal("100000 10000 90000 20000 0 0 11000 21000 99000", Line(items.Select("AssetItemID = '" + asset[2] + "'")[0], cols));
+			Assert.Equal("50000 5000 45000 0 30000 15000 0 5000 0", Line(items.Select("AssetItemID = '" + asset[3] + "'")[0], cols));
 			DataRow grp = q.getAssetGrpTranData(year, "1=1", head, before).Tables[0].Rows[0];
 			Assert.Equal("2 150000 15000 135000 20000 30000 15000 11000 26000 99000", Line(grp, new[] { "Qty" }.Concat(cols).ToArray()));
 			Assert.Equal("01-04-22", grp["PurchaseDt"]);
 
-			DataTable detail = q.getAssetItemDetailByAcMastID(a[1], "Dt <= '31/03/2024'").Tables[0];
-			Assert.Equal("100000 120000 0 0 21000", Line(detail.Select("AssetItemID = '" + a[2] + "'")[0], "PurAmount", "Addition", "SalesValue", "DisposeValue", "DepCurrent"));
-			Assert.Equal("50000 50000 30000 15000 5000", Line(detail.Select("AssetItemID = '" + a[3] + "'")[0], "PurAmount", "Addition", "SalesValue", "DisposeValue", "DepCurrent"));
+			DataTable detail = q.getAssetItemDetailByAcMastID(asset[1], "Dt <= '31/03/2024'").Tables[0];
+			Assert.Equal("100000 120000 0 0 21000", Line(detail.Select("AssetItemID = '" + asset[2] + "'")[0], "PurAmount", "Addition", "SalesValue", "DisposeValue", "DepCurrent"));
+			Assert.Equal("50000 50000 30000 15000 5000", Line(detail.Select("AssetItemID = '" + asset[3] + "'")[0], "PurAmount", "Addition", "SalesValue", "DisposeValue", "DepCurrent"));
 			// For the year: item 1 opens at 90,000 with 10,000 charged and ends at 99,000; item 2's
 			// balance moves by 45,000 out.
-			detail = q.getAssetItemDetailByAcMastID(a[1], year).Tables[0];
-			Assert.Equal("10000 90000 20000 21000 99000", Line(detail.Select("AssetItemID = '" + a[2] + "'")[0], "DepOpg", "WDValueOpg", "AcBal", "DepTotal", "ValueAtEnd"));
-			Assert.Equal("-45000 -45000", Line(items.Select("AssetItemID = '" + a[3] + "'")[0], "AcBal", "AssetDetBal"));
+			detail = q.getAssetItemDetailByAcMastID(asset[1], year).Tables[0];
+			Assert.Equal("10000 90000 20000 21000 99000", Line(detail.Select("AssetItemID = '" + asset[2] + "'")[0], "DepOpg", "WDValueOpg", "AcBal", "DepTotal", "ValueAtEnd"));
+			Assert.Equal("-45000 -45000", Line(items.Select("AssetItemID = '" + asset[3] + "'")[0], "AcBal", "AssetDetBal"));
 
 			// 100,000 + 50,000 + 20,000 - 30,000 - 15,000 left on the account.
 			DataRow master = q.getAssetMasterData("AcSubSum.AcHeadId = " + head + " and AcSubSum.LocId = '" + TestDb.LocID + "'", "AcSubSum.Dt <= '31/03/2024'").Tables[0].Rows[0];
 			Assert.Equal("125000 150000 01/04/2022 Purchase Fixed Installment Wood", Line(master, "Balance", "Original Cost", "Purchase Date", "Aquire Mode", "Dep Method", "AssetClass"));
 
-			DataTable tran = q.getVoAssetDetDetailByAssetItemID(a[3]).Tables[0];
+			DataTable tran = q.getVoAssetDetDetailByAssetItemID(asset[3]).Tables[0];
 			Assert.Equal(new[] { "Purchase 50000 0 0", "Depreciation 0 0 5000", "Sale 0 30000 0", "Disposal 0 15000 0" },
 				tran.Select().Select(r => Line(r, "TranType", "PrDr", "PrCr", "FundCr")));
 		}

@@ -33,7 +33,7 @@ namespace Asset.Tests
 			string id = NewDepMethod("R");
 
 			AssetDepMastDS copy = new AssetDepMastDS();
-			DataRow dup = TestDb.Row(copy.Tables["AssetDepM"], "AssetDepMID", TestDb.Id("M"), "DepMCode", "code " + id, "DepMethodCode", "F");
+			TestDb.Row(copy.Tables["AssetDepM"], "AssetDepMID", TestDb.Id("M"), "DepMCode", "code " + id, "DepMethodCode", "F");
 			ErrorData errors = new ErrorData();
 			Assert.False(br.insert(copy, errors));
 			Assert.Contains("Duplicate Dep Method Name", errors.Messages);

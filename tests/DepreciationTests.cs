@@ -55,61 +55,61 @@ namespace Asset.Tests
 
 	public class DepreciationTests
 	{
-		const string F = "01/04/2023", T = "31/03/2024";
+		const string FromDt = "01/04/2023", ToDt = "31/03/2024";
 
 		[Fact]
 		public void ItemIsDepreciatedAtEachRateAndMethod()
 		{
-			string[] a = AssetEntries.NewAsset(DepreciationMastersTests.NewDepMethod("F"), DepreciationMastersTests.NewDepGroup(10m, 15m), F, 100000m);
-			AssetEntries.Post(a, 1, F, "APR", 100000m, 0);
-			AssetEntries.Post(a, 1, "01/10/2023", "AA", 20000m, 0);
+			string[] asset = AssetEntries.NewAsset(DepreciationMastersTests.NewDepMethod("F"), DepreciationMastersTests.NewDepGroup(10m, 15m), FromDt, 100000m);
+			AssetEntries.Post(asset, 1, FromDt, "APR", 100000m, 0);
+			AssetEntries.Post(asset, 1, "01/10/2023", "AA", 20000m, 0);
 			AssetDepreciation dep = new AssetDepreciation();
-			string s = a[1], i = a[2];
+			string sub = asset[1], item = asset[2];
 
 			// F: rate on purchase 100,000 plus addition 20,000 = 120,000: user 20% 24,000, tax 15%
 			// 18,000, book 10% 12,000.
-			Assert.Equal(24000m, dep.calcDepreciationAmoutAsperUserRate(s, i, F, T, 20m, "x"));
-			Assert.Equal(18000m, dep.calcDepreciationAmoutAsperTaxRate(s, i, F, T, 0, "x"));
-			Assert.Equal(12000m, dep.calcActualDepreciationAmout(s, i, F, T, 0, "x"));
+			Assert.Equal(24000m, dep.calcDepreciationAmoutAsperUserRate(sub, item, FromDt, ToDt, 20m, "x"));
+			Assert.Equal(18000m, dep.calcDepreciationAmoutAsperTaxRate(sub, item, FromDt, ToDt, 0, "x"));
+			Assert.Equal(12000m, dep.calcActualDepreciationAmout(sub, item, FromDt, ToDt, 0, "x"));
 			// Y: balance at the end 120,000 * 10% = 12,000.
-			Assert.Equal(12000m, dep.calcActualDepreciationAmout(s, i, F, T, 0, "x", "R", "Y"));
+			Assert.Equal(12000m, dep.calcActualDepreciationAmout(sub, item, FromDt, ToDt, 0, "x", "R", "Y"));
 			// HY: balance at 30/09/2023 100,000 * 10 * 6/1200 = 5,000, plus at 31/03/2024 120,000
 			// * 10 * 6/1200 = 6,000: 11,000; at the tax rate 7,500 + 9,000 = 16,500.
-			Assert.Equal(11000m, dep.calcActualDepreciationAmout(s, i, F, T, 0, "x", "R", "HY"));
-			Assert.Equal(16500m, dep.calcDepreciationAmoutAsperTaxRate(s, i, F, T, 0, "x", "R", "HY"));
+			Assert.Equal(11000m, dep.calcActualDepreciationAmout(sub, item, FromDt, ToDt, 0, "x", "R", "HY"));
+			Assert.Equal(16500m, dep.calcDepreciationAmoutAsperTaxRate(sub, item, FromDt, ToDt, 0, "x", "R", "HY"));
 			// Daily reducing balance: 100,000 * 10% * 183 days (01/04 to 01/10) / 365 = 5,013.6986
 			// plus 120,000 * 10% * 182 days (01/10 to 31/03, 2024 a leap year) / 365 = 5,983.5616:
 			// 10,997.26.
-			Assert.Equal(10997.26m, Math.Round(dep.calcActualDepreciationAmout(s, i, F, T, 0, "x", "R", ""), 2));
+			Assert.Equal(10997.26m, Math.Round(dep.calcActualDepreciationAmout(sub, item, FromDt, ToDt, 0, "x", "R", ""), 2));
 		}
 
 		[Fact]
 		public void AccountTotalsAndFilledAmountsCoverEveryItem()
 		{
-			string[] a = AssetEntries.NewAsset(DepreciationMastersTests.NewDepMethod("F"), DepreciationMastersTests.NewDepGroup(10m, 15m), "01/10/2023", 60000m, 40000m);
-			AssetEntries.Post(a, 1, "01/10/2023", "APR", 60000m, 0);
-			AssetEntries.Post(a, 2, "01/10/2023", "APR", 40000m, 0);
+			string[] asset = AssetEntries.NewAsset(DepreciationMastersTests.NewDepMethod("F"), DepreciationMastersTests.NewDepGroup(10m, 15m), "01/10/2023", 60000m, 40000m);
+			AssetEntries.Post(asset, 1, "01/10/2023", "APR", 60000m, 0);
+			AssetEntries.Post(asset, 2, "01/10/2023", "APR", 40000m, 0);
 			AssetDepreciation dep = new AssetDepreciation();
-			string s = a[1];
+			string sub = asset[1];
 
 			// F on 60,000 + 40,000: user 20% 20,000, tax 15% 15,000, book 10% 10,000.
-			Assert.Equal(20000m, dep.calcDepAmoutAsperUserRateByAcSubID(s, F, T, 20m, "x"));
-			Assert.Equal(15000m, dep.calcDepreciationAmoutAsperTaxRate(s, F, T, 0, "x"));
-			Assert.Equal(10000m, dep.calcActualDepreciationAmoutByAcSubID(s, F, T, 0, "x"));
+			Assert.Equal(20000m, dep.calcDepAmoutAsperUserRateByAcSubID(sub, FromDt, ToDt, 20m, "x"));
+			Assert.Equal(15000m, dep.calcDepreciationAmoutAsperTaxRate(sub, FromDt, ToDt, 0, "x"));
+			Assert.Equal(10000m, dep.calcActualDepreciationAmoutByAcSubID(sub, FromDt, ToDt, 0, "x"));
 			// HY, bought after 30/09: only the second half, 100,000 * rate * 6/1200.
-			Assert.Equal(10000m, dep.calcDepAmoutAsperUserRateByAcSubID(s, F, T, 20m, "x", "R", "HY"));
-			Assert.Equal(7500m, dep.calcDepreciationAmoutAsperTaxRate(s, F, T, 0, "x", "R", "HY"));
-			Assert.Equal(5000m, dep.calcActualDepreciationAmoutByAcSubID(s, F, T, 0, "x", "R", "HY"));
+			Assert.Equal(10000m, dep.calcDepAmoutAsperUserRateByAcSubID(sub, FromDt, ToDt, 20m, "x", "R", "HY"));
+			Assert.Equal(7500m, dep.calcDepreciationAmoutAsperTaxRate(sub, FromDt, ToDt, 0, "x", "R", "HY"));
+			Assert.Equal(5000m, dep.calcActualDepreciationAmoutByAcSubID(sub, FromDt, ToDt, 0, "x", "R", "HY"));
 
 			// Reducing balance at the book rate for 182 days (01/10/2023 to 31/03/2024):
 			// 60,000 * 10% * 182 / 365 = 2,991.78 (2,992) and 40,000 * ... = 1,994.52 (1,995).
-			System.Data.DataSet ds = dep.fillDepreciationAmount(new VoAssetDet().GetAllAssetItem("AssetItem.AcMastID = '" + s + "'"), F, T, "R", "", 0);
+			System.Data.DataSet ds = dep.fillDepreciationAmount(new VoAssetDet().GetAllAssetItem("AssetItem.AcMastID = '" + sub + "'"), FromDt, ToDt, "R", "", 0);
 			System.Data.DataRow first = ds.Tables[0].Select("DistNo = 'D1'")[0], second = ds.Tables[0].Select("DistNo = 'D2'")[0];
 			Assert.Equal(2991.78m, Math.Round((decimal)first["BAL"], 2));
 			Assert.Equal(2992m, first["AMOUNT"]);
 			Assert.Equal(1995m, second["AMOUNT"]);
 			Assert.Equal("Depreciation Up to 31/03/2024[D1]", first["LINEREMARK"]);
-			Assert.Equal(T, second["depUpToDt"]);
+			Assert.Equal(ToDt, second["depUpToDt"]);
 		}
 
 		[Fact]
@@ -120,7 +120,7 @@ namespace Asset.Tests
 			string[] young = AssetEntries.NewAsset(DepreciationMastersTests.NewDepMethod("F", "", 0, 12), DepreciationMastersTests.NewDepGroup(10m, 10m), "01/10/2023", 100000m);
 			AssetEntries.Post(young, 1, "01/10/2023", "APR", 100000m, 0);
 			AssetDepreciation dep = new AssetDepreciation();
-			Assert.Equal(0m, dep.calcActualDepreciationAmout(young[1], young[2], F, T, 0, "x"));
+			Assert.Equal(0m, dep.calcActualDepreciationAmout(young[1], young[2], FromDt, ToDt, 0, "x"));
 			Assert.Equal(10000m, dep.calcActualDepreciationAmout(young[1], young[2], "01/04/2024", "31/03/2025", 0, "x"));
 
 			// Retain 5,000. Net 100,000 - fund 90,000 = 10,000: Y at 40% charges 4,000; at 60%
@@ -129,13 +129,13 @@ namespace Asset.Tests
 			string[] old = AssetEntries.NewAsset(method, group, "01/04/2022", 100000m);
 			AssetEntries.Post(old, 1, "01/04/2022", "APR", 100000m, 0);
 			AssetEntries.Post(old, 1, "31/03/2023", "DEP", 0, 0, 90000m);
-			Assert.Equal(4000m, dep.calcDepreciationAmoutAsperUserRate(old[1], old[2], F, T, 40m, "x"));
-			Assert.Equal(5000m, dep.calcDepreciationAmoutAsperUserRate(old[1], old[2], F, T, 60m, "x"));
+			Assert.Equal(4000m, dep.calcDepreciationAmoutAsperUserRate(old[1], old[2], FromDt, ToDt, 40m, "x"));
+			Assert.Equal(5000m, dep.calcDepreciationAmoutAsperUserRate(old[1], old[2], FromDt, ToDt, 60m, "x"));
 			// Net 100,000 - 95,000 = 5,000, at the retained amount: nothing.
 			string[] spent = AssetEntries.NewAsset(method, group, "01/04/2022", 100000m);
 			AssetEntries.Post(spent, 1, "01/04/2022", "APR", 100000m, 0);
 			AssetEntries.Post(spent, 1, "31/03/2023", "DEP", 0, 0, 95000m);
-			Assert.Equal(0m, dep.calcDepreciationAmoutAsperUserRate(spent[1], spent[2], F, T, 40m, "x"));
+			Assert.Equal(0m, dep.calcDepreciationAmoutAsperUserRate(spent[1], spent[2], FromDt, ToDt, 40m, "x"));
 		}
 
 		[Fact]
@@ -143,13 +143,13 @@ namespace Asset.Tests
 		{
 			// Group "Plant" straight-line; class under it at 15% with no method of its own. F on
 			// 1,00,000 plus 20,000 added: 18,000 (a reducing balance would give less).
-			string[] a = AssetEntries.NewAsset(null, DepreciationMastersTests.NewDepGroup(15m, 15m), F, 100000m);
+			string[] asset = AssetEntries.NewAsset(null, DepreciationMastersTests.NewDepGroup(15m, 15m), FromDt, 100000m);
 			string plant = TestDb.Id("C");
 			TestDb.Exec("INSERT INTO AssetClass (AssetClassID, Type, Name, AssetDepMID) VALUES (@p0, 2, 'Plant', @p1)", plant, DepreciationMastersTests.NewDepMethod("F"));
-			TestDb.Exec("UPDATE AssetClass SET ParentId = @p0 WHERE AssetClassID = (SELECT AssetClassID FROM AcAsset WHERE AcMastId = @p1)", plant, a[1]);
-			AssetEntries.Post(a, 1, F, "APR", 100000m, 0);
-			AssetEntries.Post(a, 1, "01/10/2023", "AA", 20000m, 0);
-			Assert.Equal(18000m, new AssetDepreciation().calcActualDepreciationAmout(a[1], a[2], F, T, 0, "x"));
+			TestDb.Exec("UPDATE AssetClass SET ParentId = @p0 WHERE AssetClassID = (SELECT AssetClassID FROM AcAsset WHERE AcMastId = @p1)", plant, asset[1]);
+			AssetEntries.Post(asset, 1, FromDt, "APR", 100000m, 0);
+			AssetEntries.Post(asset, 1, "01/10/2023", "AA", 20000m, 0);
+			Assert.Equal(18000m, new AssetDepreciation().calcActualDepreciationAmout(asset[1], asset[2], FromDt, ToDt, 0, "x"));
 		}
 
 		[Fact]
@@ -158,9 +158,9 @@ namespace Asset.Tests
 			AssetDepreciation dep = new AssetDepreciation();
 			// HY from 01/10/2024, after the half-year cut-off: only the second half, (3,00,000 -
 			// 45,000) * 15 * 6/1200 = 19,125.
-			string[] hy = AssetEntries.NewAsset(DepreciationMastersTests.NewDepMethod("R", "HY"), DepreciationMastersTests.NewDepGroup(15m, 15m), F, 300000m);
-			AssetEntries.Post(hy, 1, F, "APR", 300000m, 0);
-			AssetEntries.Post(hy, 1, T, "DEP", 0, 0, 45000m);
+			string[] hy = AssetEntries.NewAsset(DepreciationMastersTests.NewDepMethod("R", "HY"), DepreciationMastersTests.NewDepGroup(15m, 15m), FromDt, 300000m);
+			AssetEntries.Post(hy, 1, FromDt, "APR", 300000m, 0);
+			AssetEntries.Post(hy, 1, ToDt, "DEP", 0, 0, 45000m);
 			Assert.Equal(19125m, dep.calcActualDepreciationAmout(hy[1], hy[2], "01/10/2024", "31/03/2025", 0, "x"));
 
 			// Daily reducing balance on 6,50,000 - 1,82,356.16 = 4,67,643.84 at 20% for 364 days:
@@ -176,11 +176,11 @@ namespace Asset.Tests
 		{
 			// Charged up to 30/06/2023, then up to 30/09/2023: daily reducing balance from 30/09,
 			// on 1,00,000 less the 1,000 charged before it, at 10% for 183 days: 4,963.56.
-			string[] a = AssetEntries.NewAsset(DepreciationMastersTests.NewDepMethod("R"), DepreciationMastersTests.NewDepGroup(10m, 10m), F, 100000m);
-			AssetEntries.Post(a, 1, F, "APR", 100000m, 0);
-			AssetEntries.Post(a, 1, "30/06/2023", "DEP", 0, 0, 1000m);
-			AssetEntries.Post(a, 1, "30/09/2023", "DEP", 0, 0, 1000m);
-			Assert.Equal(4963.56m, Math.Round(new AssetDepreciation().calcActualDepreciationAmout(a[1], a[2], F, T, 0, "x"), 2));
+			string[] asset = AssetEntries.NewAsset(DepreciationMastersTests.NewDepMethod("R"), DepreciationMastersTests.NewDepGroup(10m, 10m), FromDt, 100000m);
+			AssetEntries.Post(asset, 1, FromDt, "APR", 100000m, 0);
+			AssetEntries.Post(asset, 1, "30/06/2023", "DEP", 0, 0, 1000m);
+			AssetEntries.Post(asset, 1, "30/09/2023", "DEP", 0, 0, 1000m);
+			Assert.Equal(4963.56m, Math.Round(new AssetDepreciation().calcActualDepreciationAmout(asset[1], asset[2], FromDt, ToDt, 0, "x"), 2));
 		}
 	}
 }
