@@ -27,23 +27,23 @@ namespace AssetExample
 			Settings.locationInfo.locationID = Settings.companyInfo.ActivePHID = loc;
 
 			// The user's masters: a location, an asset account head and the numbering of its accounts and items.
-			string head = id("HEAD"), accountNo = id("NO"), itemNo = id("NO");
+			string head = id("HEAD"), accountNumbering = id("NO"), itemNumbering = id("NO");
 			exec("INSERT INTO LocSec (LocSecId, Name, BrPfix, BookBeginDt) VALUES (@p0, 'Head office', 'HO', '01/04/2024')", loc);
 			exec("INSERT INTO AcMast (AcMastId, Account, Name, AcActId, BalSheet, HasSubAc, LocId) VALUES (@p0, 'FA', 'Furniture', '#FANDF', 1, 1, @p1)", head, loc);
-			exec("INSERT INTO NoMast (NoMastId, AcParentId, LocId, Pfix, Width, BrPfix) VALUES (@p0, @p1, @p2, 'FA', 4, 1)", accountNo, head, loc);
-			exec("INSERT INTO NoMast (NoMastId, LocId, Pfix, Width) VALUES (@p0, @p1, 'D', 4)", itemNo, loc);
+			exec("INSERT INTO NoMast (NoMastId, AcParentId, LocId, Pfix, Width, BrPfix) VALUES (@p0, @p1, @p2, 'FA', 4, 1)", accountNumbering, head, loc);
+			exec("INSERT INTO NoMast (NoMastId, LocId, Pfix, Width) VALUES (@p0, @p1, 'D', 4)", itemNumbering, loc);
 
 			ErrorData errors = new ErrorData();
 			AssetDepMastDS method = new AssetDepMastDS();
 			string methodID = (string)row(method.Tables["AssetDepM"], "AssetDepMID", id("M"), "DepMCode", "SLM", "DepMethodCode", "F")["AssetDepMID"];
-			AssetDepGrpDS rate = new AssetDepGrpDS();
-			string rateID = (string)row(rate.Tables["AssetDepG"], "AssetDepGID", id("G"), "DepGCode", "Furniture 10%", "DepRate", 10m, "DepRateForTax", 15m)["AssetDepGID"];
+			AssetDepGrpDS depGroup = new AssetDepGrpDS();
+			string depGroupID = (string)row(depGroup.Tables["AssetDepG"], "AssetDepGID", id("G"), "DepGCode", "Furniture 10%", "DepRate", 10m, "DepRateForTax", 15m)["AssetDepGID"];
 			AssetClassDS group = new AssetClassDS();
-			string groupID = (string)row(group.Tables["AssetClass"], "AssetClassID", id("C"), "Name", "Furniture", "Type", 1, "AstDistNoMastID", itemNo, "AssetDepMID", methodID)["AssetClassID"];
+			string groupID = (string)row(group.Tables["AssetClass"], "AssetClassID", id("C"), "Name", "Furniture", "Type", 1, "AstDistNoMastID", itemNumbering, "AssetDepMID", methodID)["AssetClassID"];
 			row(group.Tables["AssetClassAc"], "AssetClassAcID", id("CA"), "AssetClassID", groupID, "AcMastID", head);
 			AssetClassDS cls = new AssetClassDS();
-			string classID = (string)row(cls.Tables["AssetClass"], "AssetClassID", id("C"), "Name", "Tables", "Type", 1, "ParentId", groupID, "AssetDepGID", rateID, "AssetDepMID", methodID)["AssetClassID"];
-			if (!new AssetDepMast().insert(method, errors) || !new AssetDepGrp().insert(rate, errors)
+			string classID = (string)row(cls.Tables["AssetClass"], "AssetClassID", id("C"), "Name", "Tables", "Type", 1, "ParentId", groupID, "AssetDepGID", depGroupID, "AssetDepMID", methodID)["AssetClassID"];
+			if (!new AssetDepMast().insert(method, errors) || !new AssetDepGrp().insert(depGroup, errors)
 				|| !new AssetClass().insert(group, errors, "#astgrp") || !new AssetClass().insert(cls, errors, "#astcls"))
 				return fail(errors);
 
